@@ -14,7 +14,12 @@ namespace PelvaNia.Framework
         Progress = 1,
         ErrorDuringProgress = 2,
         ErrorAtStart = 3,
-        Complete = 4
+        Complete = 4,
+        Ready = Normal,
+        InProgress = Progress,
+        Error = ErrorDuringProgress,
+        Warning = ErrorAtStart,
+        ErrorOccurred = ErrorAtStart
     }
 
     public enum ErrorButtons
@@ -22,7 +27,13 @@ namespace PelvaNia.Framework
         OkCancel = 1,
         RetryCancel = 2,
         CancelOnly = 3,
-        OkOnly = 4
+        OkOnly = 4,
+        eRetryOnly = 5,
+        eOkOnly = OkOnly,
+        eRetryCancel = RetryCancel,
+        // Only written together, as Retry | Cancel, which is RetryCancel.
+        Retry = RetryCancel,
+        Cancel = RetryCancel
     }
 }
 namespace PelvaNia.Framework.Libraries

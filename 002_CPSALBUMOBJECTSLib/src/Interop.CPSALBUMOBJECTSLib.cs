@@ -174,12 +174,11 @@ namespace CPSALBUMOBJECTSLib
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// Runs the finalization logic directly, then suppresses the finalizer so the garbage
-        /// collector does not run it a second time.
+        /// The provider has no finalizer of its own, so this only suppresses the runtime's
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -396,12 +395,11 @@ namespace CPSALBUMOBJECTSLib
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// Runs the finalization logic directly, then suppresses the finalizer so it does not run
-        /// again later.
+        /// The provider has no finalizer of its own, so this only suppresses the runtime's
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -467,7 +465,7 @@ namespace CPSALBUMOBJECTSLib
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("CPSALBUMOBJECTSLib.ICPSAlbumOptionsEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    public class MIDERIXAlbumOptionsClass : CPSALBUMOBJECTSLib.ICPSAlbumOptions, CPSALBUMOBJECTSLib.MIDERIXAlbumOptions, CPSALBUMOBJECTSLib.ICPSAlbumOptionsEvents_Event
+    public partial class MIDERIXAlbumOptionsClass : CPSALBUMOBJECTSLib.ICPSAlbumOptions, CPSALBUMOBJECTSLib.MIDERIXAlbumOptions, CPSALBUMOBJECTSLib.ICPSAlbumOptionsEvents_Event
     {
         /// <summary>
         /// Runtime-implemented externs, so each call crosses into the COM object. The dispatch ids
@@ -555,7 +553,7 @@ namespace CPSALBUMOBJECTSLib
     [System.Runtime.InteropServices.GuidAttribute("0BC9F37C-B2C9-4844-9163-87B60F7E3BDD")]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("CPSALBUMOBJECTSLib.ICPSSoundDeviceEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    public class MIDERIXSoundDeviceClass : CPSALBUMOBJECTSLib.ICPSSoundDevice, CPSALBUMOBJECTSLib.MIDERIXSoundDevice, CPSALBUMOBJECTSLib.ICPSSoundDeviceEvents_Event
+    public partial class MIDERIXSoundDeviceClass : CPSALBUMOBJECTSLib.ICPSSoundDevice, CPSALBUMOBJECTSLib.MIDERIXSoundDevice, CPSALBUMOBJECTSLib.ICPSSoundDeviceEvents_Event
     {
         /// <summary>
         /// Each extern forwards to the COM object in the slot order of ICPSSoundDevice. Failures

@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Valletra.PluginFramework;
 using Valletra.WPF.Utils;
-using Valletra.UI.Wpf;
 using PelvaNia;
 using PelvaNia.Framework;
 

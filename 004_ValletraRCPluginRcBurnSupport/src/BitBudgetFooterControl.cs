@@ -25,6 +25,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
             BBBC_DataLoaded,
             BBBC_Audio,
             BBBC_Jukebox,
+            // The data task's names: a fresh data project, and one over a loaded disc
+            eProjNoneSelected = BBBC_Data,
+            eProjDataDVD = BBBC_DataLoaded,
         };
 
         public static readonly DependencyProperty ProjectTypeProperty =
@@ -309,6 +312,24 @@ namespace Valletra.RCPlugin.RcBurnSupport
         static BitBudgetFooterControl()
         {
             DefaultStyleKeyProperty.OverrideMetadata(typeof(BitBudgetFooterControl), new FrameworkPropertyMetadata(typeof(BitBudgetFooterControl)));
+        }
+
+        public BitBudgetFooterControl()
+        {
+            IServiceProvider engineService = Valletra.PluginFramework.PluginMgr.Current.ServiceList["RCEngine"];
+            _EngineService = engineService.GetService(typeof(RCEngineService)) as RCEngineService;
+            _EnginePx = engineService.GetService(typeof(EnginePxClass)) as RCEngineLib.EnginePx;
+
+            this.Loaded += new RoutedEventHandler(BitBudgetFooterControl_Loaded);
+            if (null != _EnginePx)
+            {
+                _EnginePx.OnNoMedia += _EnginePx_OnNoMedia;
+                _EnginePx.OnNewMedia += _EnginePx_OnNewMedia;
+            }
+            if (null != _EngineService)
+            {
+                _EngineService.OnAdvancedOptionsChanged += _EngineService_OnAdvancedOptionsChanged;
+            }
         }
 
         private void _EngineService_OnAdvancedOptionsChanged()

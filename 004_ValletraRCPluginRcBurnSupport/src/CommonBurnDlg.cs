@@ -381,7 +381,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                             dlg.ShowDialog();
                             // A user cancel in the tools dialog counts as success here, so it
                             // returns OK without showing an error message.
-                            if (DiscToolsDlgResult.Success != dlg.DiscToolsDlgResult && DiscToolsDlgResult.UserCancelled != dlg.DiscToolsDlgResult)
+                            if (DiscToolsDlgResult.NoError != dlg.DiscToolsDlgResult && DiscToolsDlgResult.UserCancelled != dlg.DiscToolsDlgResult)
                             {
                                 if (dlg.DiscToolsDlgResult == DiscToolsDlgResult.IncompatibleMedia)
                                 {
@@ -520,7 +520,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                     string strTaskName = PluginMgr.Current.TaskList[strLockingTask].DisplayName;
                     string strError = PelvaNia.Properties.Resources.RcsInUseByFormat(strDrive, strTaskName);
                     taskUI.ErrorData.Reset();
-                    taskUI.ErrorData.ErrorButtons = ErrorButtons.Retry | ErrorButtons.Cancel;
+                    taskUI.ErrorData.ErrorButtons = ErrorButtons.RetryCancel;
                     taskUI.ErrorData.Text = strError;
                     taskUI.TaskUIState = TaskUIState.ErrorOccurred;
                 }

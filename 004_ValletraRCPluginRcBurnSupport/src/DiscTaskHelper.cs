@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using Properties = PelvaNia.Properties;
 using RCEngineLib;
 using System.Globalization;
 using System.Diagnostics;
@@ -32,13 +31,13 @@ namespace Valletra.RCPlugin.RcBurnSupport
             // while 1023 KB stays a whole KB count with no fraction. The division is done in
             // float, so very large sizes lose precision in the displayed value.
             if (sizeInKB < 1024)
-                return Properties.Resources.RcsKBFormat(sizeInKB);
+                return PelvaNia.Properties.Resources.RcsKBFormat(sizeInKB);
             else if (sizeInKB < 1048576)
-                return Properties.Resources.RcsMBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1024.0f)));
+                return PelvaNia.Properties.Resources.RcsMBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1024.0f)));
             else if (sizeInKB < 1073741824)
-                return Properties.Resources.RcsGBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1048576.0f)));
+                return PelvaNia.Properties.Resources.RcsGBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1048576.0f)));
             else
-                return Properties.Resources.RcsTBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1073741824.0f)));
+                return PelvaNia.Properties.Resources.RcsTBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1073741824.0f)));
         }
 
         /// <summary>Formats disk KB requirements into the strings needed for user display.</summary>
@@ -119,60 +118,60 @@ namespace Valletra.RCPlugin.RcBurnSupport
             StringBuilder mediaList = new StringBuilder();
 
             if ((drive.SupportedMedia & RecordableMedia.Px_CDRecordable) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_CDR);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_CDR);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_CDReWritable) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_CDRW);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_CDRW);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_CDROM) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_CDROM);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_CDROM);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDROM) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDROM);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDROM);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDRAM) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDRAM);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDRAM);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDDashR) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_DVDMR);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDMR);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDDashRW) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDMRW);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDMRW);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDR_DL) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDMR9);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDMR9);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDPlusR) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDPR);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDPR);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDPlusRW) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDPRW);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDPRW);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_DVDPlusR_DL) != 0)
-                mediaList = AppendStringToList( mediaList, Properties.Resources.RcsMPT_DVDPR9);
+                mediaList = AppendStringToList( mediaList, PelvaNia.Properties.Resources.RcsMPT_DVDPR9);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_HD_DVD_R) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_HDDVDR);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_HDDVDR);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_HD_DVD_R_DL) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_HDDVDRDL);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_HDDVDRDL);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_HD_DVD_ROM) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_HDDVDROM);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_HDDVDROM);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_BD_R) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_BDR);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_BDR);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_BD_RE) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_BDRE);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_BDRE);
 
             if ((drive.SupportedMedia & RecordableMedia.Px_BD_ROM) != 0)
-                mediaList = AppendStringToList(mediaList, Properties.Resources.RcsMPT_BDROM);
+                mediaList = AppendStringToList(mediaList, PelvaNia.Properties.Resources.RcsMPT_BDROM);
 
             // A drive that reports none of the known media flags is shown as unknown rather than
             // as an empty string.
             if (string.IsNullOrEmpty(mediaList.ToString()))
-                mediaList.Append(Properties.Resources.RcsUnknown);
+                mediaList.Append(PelvaNia.Properties.Resources.RcsUnknown);
 
             return (mediaList.ToString());
         }
@@ -236,9 +235,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 string reason;
                 // if we have a drive description and the reason, display the more specific message, otherwise, the basic one will do
                 if (!task.drive.IsAvailable(out reason) && !string.IsNullOrEmpty(task.drive.Description) && !string.IsNullOrEmpty(reason))
-                    text.Append(Properties.Resources.RcsErrorDriveBusyFormat(task.drive.Description, reason));
+                    text.Append(PelvaNia.Properties.Resources.RcsErrorDriveBusyFormat(task.drive.Description, reason));
                 else
-                    text.Append(Properties.Resources.RcsErrorDriveBusyUnknown);
+                    text.Append(PelvaNia.Properties.Resources.RcsErrorDriveBusyUnknown);
             }
             catch (Exception e)
             {
@@ -294,7 +293,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
         {
             // The KB values are cast to long before formatting, and the item counts are passed
             // through as they are.
-            return (Properties.Resources.RcsProgressKBFormat(FormatKB((long)progress.CurrentKB)
+            return (PelvaNia.Properties.Resources.RcsProgressKBFormat(FormatKB((long)progress.CurrentKB)
                                                             , FormatKB((long)progress.TotalKB)
                                                             , progress.Current
                                                             , progress.total));
@@ -342,7 +341,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                     string title = disc.title;
                     // Audio discs without a title are labelled with the unknown album text.
                     if (string.IsNullOrEmpty(title))
-                        title = Properties.Resources.RcsUnknownAlbum;
+                        title = PelvaNia.Properties.Resources.RcsUnknownAlbum;
 
                     // UsedSeconds is shown as hours:minutes:seconds, so 3725 seconds becomes
                     // "01:02:05".
@@ -367,74 +366,74 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 switch (disc.PhysicalType)
                 {
                     case MediaPhysicalType.Px_MPT_NoMedia:
-                        text = Properties.Resources.RcsMPT_NOMEDIA;
+                        text = PelvaNia.Properties.Resources.RcsMPT_NOMEDIA;
                         break;
                     case MediaPhysicalType.Px_MPT_CDROM:
-                        text = Properties.Resources.RcsMPT_CDROM;
+                        text = PelvaNia.Properties.Resources.RcsMPT_CDROM;
                         break;
                     case MediaPhysicalType.Px_MPT_CDR:
-                        text = Properties.Resources.RcsMPT_CDR;
+                        text = PelvaNia.Properties.Resources.RcsMPT_CDR;
                         break;
                     case MediaPhysicalType.Px_MPT_CDRW:
-                        text = Properties.Resources.RcsMPT_CDRW;
+                        text = PelvaNia.Properties.Resources.RcsMPT_CDRW;
                         break;
 
                     case MediaPhysicalType.Px_MPT_DVDROM:
-                        text = Properties.Resources.RcsMPT_DVDROM;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDROM;
                         break;
                     case MediaPhysicalType.Px_MPT_DVDROM_PPT:
-                        text = Properties.Resources.RcsMPT_DVDROMPPT;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDROMPPT;
                         break;
                     case MediaPhysicalType.Px_MPT_DVDROM_OPT:
-                        text = Properties.Resources.RcsMPT_DVDROMOPT;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDROMOPT;
                         break;
 
                     case MediaPhysicalType.Px_MPT_DVD_MinusR:
-                        text = Properties.Resources.RcsMPT_DVDMR;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDMR;
                         break;
                     case MediaPhysicalType.Px_MPT_DVD_MinusRW:
-                        text = Properties.Resources.RcsMPT_DVDMRW;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDMRW;
                         break;
                     case MediaPhysicalType.Px_MPT_DVD_MinusR_DL:
-                        text = Properties.Resources.RcsMPT_DVDMR9;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDMR9;
                         break;
 
                     case MediaPhysicalType.Px_MPT_DVD_PlusR:
-                        text = Properties.Resources.RcsMPT_DVDPR;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDPR;
                         break;
                     case MediaPhysicalType.Px_MPT_DVD_PlusRW:
-                        text = Properties.Resources.RcsMPT_DVDPRW;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDPRW;
                         break;
                     case MediaPhysicalType.Px_MPT_DVD_PlusR_DL:
-                        text = Properties.Resources.RcsMPT_DVDPR9;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDPR9;
                         break;
 
                     case MediaPhysicalType.Px_MPT_DVDRAM:
-                        text = Properties.Resources.RcsMPT_DVDRAM;
+                        text = PelvaNia.Properties.Resources.RcsMPT_DVDRAM;
                         break;
 
                     case MediaPhysicalType.Px_MPT_HD_DVD_R:
-                        text = Properties.Resources.RcsMPT_HDDVDR;
+                        text = PelvaNia.Properties.Resources.RcsMPT_HDDVDR;
                         break;
                     case MediaPhysicalType.Px_MPT_HD_DVD_R_DL:
-                        text = Properties.Resources.RcsMPT_HDDVDRDL;
+                        text = PelvaNia.Properties.Resources.RcsMPT_HDDVDRDL;
                         break;
                     case MediaPhysicalType.Px_MPT_HD_DVD_ROM:
-                        text = Properties.Resources.RcsMPT_HDDVDROM;
+                        text = PelvaNia.Properties.Resources.RcsMPT_HDDVDROM;
                         break;
 
                     case MediaPhysicalType.Px_MPT_BD_R:
-                        text = Properties.Resources.RcsMPT_BDR;
+                        text = PelvaNia.Properties.Resources.RcsMPT_BDR;
                         break;
                     case MediaPhysicalType.Px_MPT_BD_RE:
-                        text = Properties.Resources.RcsMPT_BDRE;
+                        text = PelvaNia.Properties.Resources.RcsMPT_BDRE;
                         break;
                     case MediaPhysicalType.Px_MPT_BD_ROM:
-                        text = Properties.Resources.RcsMPT_BDROM;
+                        text = PelvaNia.Properties.Resources.RcsMPT_BDROM;
                         break;
 
                     default:
-                        text = Properties.Resources.RcsMPT_UNKNOWN;
+                        text = PelvaNia.Properties.Resources.RcsMPT_UNKNOWN;
                         break;
 
                 }
@@ -451,76 +450,76 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 switch (disc.LogicalType)
                 {
                     case MediaLogicalType.Px_MLT_Blank:
-                        text = Properties.Resources.RcsMLT_BLANK;
+                        text = PelvaNia.Properties.Resources.RcsMLT_BLANK;
                         break;
                     case MediaLogicalType.Px_MLT_None:
-                        text = Properties.Resources.RcsMLT_NONE;
+                        text = PelvaNia.Properties.Resources.RcsMLT_NONE;
                         break;
                     case MediaLogicalType.Px_MLT_Data:
-                        text = Properties.Resources.RcsMLT_DATA;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DATA;
                         break;
                     case MediaLogicalType.Px_MLT_DataAppendable:
                         // An appendable data disc with no free space is shown as plain data. This
                         // matches GetDiscClosedOrOpen, which reports the same disc as closed.
-                        text = (disc.Free != 0) ? Properties.Resources.RcsMLT_DATAAPPENDABLE : Properties.Resources.RcsMLT_DATA;
+                        text = (disc.Free != 0) ? PelvaNia.Properties.Resources.RcsMLT_DATAAPPENDABLE : PelvaNia.Properties.Resources.RcsMLT_DATA;
                         break;
                     case MediaLogicalType.Px_MLT_Audio:
-                        text = Properties.Resources.RcsMLT_AUDIO;
+                        text = PelvaNia.Properties.Resources.RcsMLT_AUDIO;
                         break;
                     case MediaLogicalType.Px_MLT_CDExtra:
-                        text = Properties.Resources.RcsMLT_CDEXTRA;
+                        text = PelvaNia.Properties.Resources.RcsMLT_CDEXTRA;
                         break;
                     case MediaLogicalType.Px_MLT_MixedMode:
-                        text = Properties.Resources.RcsMLT_MIXEDMODE;
+                        text = PelvaNia.Properties.Resources.RcsMLT_MIXEDMODE;
                         break;
                     case MediaLogicalType.Px_MLT_PhotoCD:
-                        text = Properties.Resources.RcsMLT_PHOTOCD;
+                        text = PelvaNia.Properties.Resources.RcsMLT_PHOTOCD;
                         break;
                     case MediaLogicalType.Px_MLT_PhotoCDPortfolio:
-                        text = Properties.Resources.RcsMLT_PHOTOCDPORTFOLIO;
+                        text = PelvaNia.Properties.Resources.RcsMLT_PHOTOCDPORTFOLIO;
                         break;
                     case MediaLogicalType.Px_MLT_CDI:
-                        text = Properties.Resources.RcsMLT_CDI;
+                        text = PelvaNia.Properties.Resources.RcsMLT_CDI;
                         break;
                     case MediaLogicalType.Px_MLT_PlayStation:
-                        text = Properties.Resources.RcsMLT_PLAYSTATION;
+                        text = PelvaNia.Properties.Resources.RcsMLT_PLAYSTATION;
                         break;
                     case MediaLogicalType.Px_MLT_VideoCD:
-                        text = Properties.Resources.RcsMLT_VIDEOCD;
+                        text = PelvaNia.Properties.Resources.RcsMLT_VIDEOCD;
                         break;
                     case MediaLogicalType.Px_MLT_DvdAudio:
-                        text = Properties.Resources.RcsMLT_DVDAUDIO;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DVDAUDIO;
                         break;
                     case MediaLogicalType.Px_MLT_DvdVideo:
-                        text = Properties.Resources.RcsMLT_DVDVIDEO;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DVDVIDEO;
                         break;
                     case MediaLogicalType.Px_MLT_OtherMixedMode:
-                        text = Properties.Resources.RcsMLT_OTHERMIXEDMODE;
+                        text = PelvaNia.Properties.Resources.RcsMLT_OTHERMIXEDMODE;
                         break;
                     case MediaLogicalType.Px_MLT_OldEnhancedCD:
-                        text = Properties.Resources.RcsMLT_OLDENHANCEDCD;
+                        text = PelvaNia.Properties.Resources.RcsMLT_OLDENHANCEDCD;
                         break;
                     case MediaLogicalType.Px_MLT_DvdVR:
-                        text = Properties.Resources.RcsMLT_DVDVR;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DVDVR;
                         break;
                     case MediaLogicalType.Px_MLT_DvdStream:
-                        text = Properties.Resources.RcsMLT_DVDSTREAM;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DVDSTREAM;
                         break;
                     case MediaLogicalType.Px_MLT_Other:
-                        text = Properties.Resources.RcsMLT_OTHER;
+                        text = PelvaNia.Properties.Resources.RcsMLT_OTHER;
                         break;
                     case MediaLogicalType.Px_MLT_PacketMedia:
-                        text = Properties.Resources.RcsMLT_PACKET;
+                        text = PelvaNia.Properties.Resources.RcsMLT_PACKET;
                         break;
                     case MediaLogicalType.Px_MLT_Backup:
-                        text = Properties.Resources.RcsMLT_BACKUP;
+                        text = PelvaNia.Properties.Resources.RcsMLT_BACKUP;
                         break;
                     case MediaLogicalType.Px_MLT_DLAWritable:
-                        text = Properties.Resources.RcsMLT_DLAWRITABLE;
+                        text = PelvaNia.Properties.Resources.RcsMLT_DLAWRITABLE;
                         break;
                     default:
                         // Unrecognised logical types reuse the physical type's unknown text.
-                        text = Properties.Resources.RcsMPT_UNKNOWN;
+                        text = PelvaNia.Properties.Resources.RcsMPT_UNKNOWN;
                         break;
                 }
             }
@@ -541,7 +540,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 else
                 {
                     // Any free space at all counts as open.
-                    text = (disc.Free == 0) ? Properties.Resources.RcsClosed : Properties.Resources.RcsOpen;
+                    text = (disc.Free == 0) ? PelvaNia.Properties.Resources.RcsClosed : PelvaNia.Properties.Resources.RcsOpen;
                 }
             }
 
@@ -561,9 +560,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 else if (disc.TrackCount > 1)
                 {
                     if (disc.DVD)
-                        text = Properties.Resources.RcsMultiBorder;
+                        text = PelvaNia.Properties.Resources.RcsMultiBorder;
                     else
-                        text = Properties.Resources.RcsMultiSession;
+                        text = PelvaNia.Properties.Resources.RcsMultiSession;
                 }
             }
 
@@ -577,7 +576,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
             {
                 // Non-erasable discs contribute nothing rather than a negative label.
                 if (disc.Erasable)
-                    text = Properties.Resources.RcsErasable;
+                    text = PelvaNia.Properties.Resources.RcsErasable;
             }
 
             return (text);
@@ -593,9 +592,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 if (disc.LogicalType != MediaLogicalType.Px_MLT_Blank)
                 {
                     if (disc.AtOnceType == RecordType.Px_TrackAtOnce)
-                        text = Properties.Resources.RcsTrackAtOnce;
+                        text = PelvaNia.Properties.Resources.RcsTrackAtOnce;
                     else if (disc.AtOnceType == RecordType.Px_DiscAtOnce)
-                        text = Properties.Resources.RcsDiscAtOnce;
+                        text = PelvaNia.Properties.Resources.RcsDiscAtOnce;
                 }
             }
 

@@ -20,7 +20,12 @@ namespace Valletra.RCPlugin.RcBurnSupport
         Yes = 1,
         No = 2,
         OK = 3,
-        Custom = 4
+        Custom = 4,
+        // The data task's names
+        eYes = Yes,
+        eNoNext = No,
+        eYesNext = Custom,
+        eYesWithHelp = 5
     }
 
     //-----------------------------------------------------------------------------
@@ -36,7 +41,11 @@ namespace Valletra.RCPlugin.RcBurnSupport
         /// </summary>
         OKOnly = 1,
         YesNo = 2,
-        CustomYesNo = 3
+        CustomYesNo = 3,
+        // The data task's names
+        eOk = OKOnly,
+        eYesNo = YesNo,
+        eYesNoWithHelp = CustomYesNo
     }
 
     //-----------------------------------------------------------------------------
@@ -72,6 +81,7 @@ namespace RcBurnSupport
         Yes,
         YesToAll,
         No,
-        Cancel
+        Cancel,
+        NoToAll = Cancel
     }
 }

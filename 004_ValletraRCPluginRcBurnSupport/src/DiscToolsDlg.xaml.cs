@@ -5,9 +5,7 @@ using RCEngineLib;
 
 using Valletra.WPF.Windows.Interop;
 using System.Windows.Interop;
-using Valletra.Common.Utilities;
 using Valletra.PluginFramework;
-using Valletra.Common.Strings;
 
 namespace Valletra.RCPlugin.RcBurnSupport
 {
@@ -55,6 +53,30 @@ namespace Valletra.RCPlugin.RcBurnSupport
             {
                 UTrace.TraceOut.Error(e);
             }
+        }
+
+        //////////////////////////////////////////////////////////////////////
+        // Creates the erase or format task for the drive; it starts once the
+        // dialog has been rendered
+        //////////////////////////////////////////////////////////////////////
+        private void Initialize(TaskUI taskUI, DrivePx drive, ToolTaskType taskType, bool eject, bool unlock)
+        {
+            InitializeComponent();
+            this.Title = Properties.Resources.BurnSupport_EraseDlgTitle;
+            _taskUI = taskUI;
+
+            _toolTask = new DiscToolTaskPxClass();
+            _toolTask.ToolTask = taskType;
+            _discTask = _toolTask as DiscTaskPx;
+            _discTask.drive = drive;
+            _discTask.EjectWhenDone = eject;
+            _discTask.UnlockWhenDone = unlock;
+            _discTask.OnInsertMedia += discTask_OnInsertMedia;
+            _discTask.OnError += discTask_OnError;
+            _discTask.OnEnd += discTask_OnEnd;
+            _discTask.OnProgress += discTask_OnProgress;
+
+            this.ContentRendered += new EventHandler(DiscToolsDlg_ContentRendered);
         }
 
         //////////////////////////////////////////////////////////////////////

@@ -49,6 +49,18 @@ namespace Valletra.RCPlugin.RcBurnSupport
         BS_Min  = 0x10000000
     }
 
+    //-----------------------------------------------------------------------------
+    //  CommonChoice
+    //
+    //  Index of the choice taken in an option combo box.
+    //-----------------------------------------------------------------------------
+    public enum CommonChoice
+    {
+        Option1 = 0,
+        Option2 = 1,
+        Option3 = 2
+    }
+
     //=============================================================================
     //      IReadOnlyBurnSettings interface
     //=============================================================================

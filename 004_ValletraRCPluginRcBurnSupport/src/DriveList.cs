@@ -3,9 +3,7 @@ using System.Collections.Generic;
 
 using RCEngineLib;
 using System.IO;
-using Valletra.Common.SafeHandles;
 using PelvaNia.Framework;
-using StringResources = Valletra.Common.Strings.StringResources;
 using System.Collections.ObjectModel;
 using System.Windows.Data;
 using System.Windows.Threading;
@@ -43,6 +41,31 @@ namespace Valletra.RCPlugin.RcBurnSupport
         // will fail. So if that happens the engine will retry after a short interval
         private int MS_WAIT_FOR_DRIVE_BUSY = 250;
 
+        //////////////////////////////////////////////////////////////////////
+        // Constructor for XAML: the engine comes from the RCEngine service
+        //////////////////////////////////////////////////////////////////////
+        public DriveList()
+            : this(Valletra.PluginFramework.PluginMgr.Current.ServiceList["RCEngine"].GetService(typeof(EnginePxClass)) as EnginePx)
+        {
+        }
+
+        //////////////////////////////////////////////////////////////////////
+        // Constructor with the engine to list the drives of
+        //////////////////////////////////////////////////////////////////////
+        public DriveList(EnginePx enginePx)
+        {
+            _EnginePx = enginePx;
+            _CustomItems = new List<DriveItem>();
+            _View = CollectionViewSource.GetDefaultView(this) as CollectionView;
+            _IntervalTimer = new DispatcherTimer();
+            if (null != _EnginePx)
+            {
+                _EnginePx.OnDeviceChange += _EnginePx_OnDeviceChange;
+                _EnginePx.OnRescannedForDrives += enginePx_OnRescannedForDrives;
+            }
+            SetupDriveList();
+        }
+
         /// <summary>
         /// True as soon as any engine drive reports BDRecorder; false when the RCEngine service
         /// gives no EnginePx or there are no drives.
@@ -66,9 +89,12 @@ namespace Valletra.RCPlugin.RcBurnSupport
                     {
                         bRes = true;
                     }
-                    // Each indexed drive is a fresh COM reference, so it is released on every
+                    // Each indexed drive that is a fresh COM reference is released on every
                     // pass, including the one that found a recorder, before the loop breaks.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(drive);
+                    if ((null != drive) && System.Runtime.InteropServices.Marshal.IsComObject(drive))
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(drive);
+                    }
                     if (bRes)
                     {
                         break;
@@ -445,7 +471,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
     public class DriveItem
     {
         // Text to show in the UI
-        public string Description;
+        public string Description { get; set; }
 
         // Which sources will show this drive
         public bool IsRecorder = false;

@@ -86,6 +86,27 @@ namespace Valletra.RCPlugin.RcBurnSupport
         }
  
         ///////////////////////////////////////////////////////////////////////////
+        // Create the engine and hand it the saved options.
+        ///////////////////////////////////////////////////////////////////////////
+        public bool Start()
+        {
+            try
+            {
+                _PxEngine = new EnginePxClass();
+                _PxEngine.OnMatchedMultipleDiscs += _PxEngine_OnMatchedMultipleDiscs;
+                _PxEngine.OnNoMatchedDiscFound += _PxEngine_OnNoMatchedDiscFound;
+                SetAdvancedOptions();
+                SetAudioCDLookupOptions();
+            }
+            catch (Exception e)
+            {
+                UTrace.TraceOut.Error(e);
+                _PxEngine = null;
+            }
+            return (null != _PxEngine);
+        }
+
+        ///////////////////////////////////////////////////////////////////////////
         // Shut down & cleanup the engine.
         ///////////////////////////////////////////////////////////////////////////
         public void Stop()

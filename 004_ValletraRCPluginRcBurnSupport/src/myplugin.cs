@@ -10,7 +10,6 @@ using Valletra.WPF.Windows;
 using RCEngineLib;
 using PelvaNia.Framework;
 using RcBurnSupport;
-using PelvaNia.Rcs;
 
 namespace Valletra.RCPlugin.RcBurnSupport
 {

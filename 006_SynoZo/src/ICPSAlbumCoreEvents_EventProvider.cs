@@ -969,7 +969,7 @@ namespace SynoZo
 								if (count <= 1)
 								{
 									// This release is the only place the connection point is given
-									// up, apart from whatever Dispose's Finalize call does.
+									// up.
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
@@ -2710,14 +2710,11 @@ namespace SynoZo
 		}
 
 		/// <summary>
-		/// Ends the provider's life by running its Finalize method directly, then stops the runtime
-		/// from running the finalizer again later.
+		/// Ends the provider's life: it has no finalizer of its own, so only the runtime's
+		/// finalization is suppressed.
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
-			// Without this call the runtime would queue the object for finalization a second time
-			// after Dispose has already done that work.
 			GC.SuppressFinalize(this);
 		}
 	}

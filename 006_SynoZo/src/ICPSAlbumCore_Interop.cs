@@ -11,7 +11,7 @@ namespace SynoZo {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class RCMMRUClass : ICPSAlbum, RCMMRU, ICPSAlbumCoreEvents_Event {
+    public partial class RCMMRUClass : ICPSAlbum, RCMMRU, ICPSAlbumCoreEvents_Event {
         
         /// <summary>
         /// Each DispId must equal the one in the native type library for the same member. A
@@ -213,7 +213,7 @@ namespace SynoZo {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class RCMMRUSectionClass : ICPSAlbum, RCMMRUSection, ICPSAlbumCoreEvents_Event {
+    public partial class RCMMRUSectionClass : ICPSAlbum, RCMMRUSection, ICPSAlbumCoreEvents_Event {
         
         /// <summary>
         /// The DispId must match the native type library exactly, as in RCMMRUClass.

@@ -13,7 +13,7 @@ namespace SynoZo {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [ComImportAttribute()]
-    public class MIDERIXSearchResultsClass : ICPSAlbum, MIDERIXSearchResults, ICPSAlbumCoreEvents_Event {
+    public partial class MIDERIXSearchResultsClass : ICPSAlbum, MIDERIXSearchResults, ICPSAlbumCoreEvents_Event {
         
         /// <summary>
         /// The DispIds must match the type library exactly, because late-bound callers dispatch by
@@ -215,7 +215,7 @@ namespace SynoZo {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [ComImportAttribute()]
-    public class MIDERIXShoeboxClass : ICPSAlbum, MIDERIXShoebox, ICPSAlbumCoreEvents_Event {
+    public partial class MIDERIXShoeboxClass : ICPSAlbum, MIDERIXShoebox, ICPSAlbumCoreEvents_Event {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610743810)]

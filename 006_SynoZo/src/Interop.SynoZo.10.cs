@@ -10,7 +10,7 @@ namespace SynoZo
     /// list ends with a double null; dropping the terminators breaks event sink lookup.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("SynoZo._ICPSThumbnailGeneratorEvents\0\0"), Guid("55E63027-4FE7-46EA-B025-99C519317474")]
-    public class MIDERIXThumbnailGeneratorClass : ICPSThumbnailGenerator, MIDERIXThumbnailGenerator, _ICPSThumbnailGeneratorEvents_Event
+    public partial class MIDERIXThumbnailGeneratorClass : ICPSThumbnailGenerator, MIDERIXThumbnailGenerator, _ICPSThumbnailGeneratorEvents_Event
     {
         /// <summary>
         /// Declaration order and DispIds here mirror the native vtable and dispatch table;
@@ -48,7 +48,7 @@ namespace SynoZo
     /// differ only by class Guid, so any change to one member layout must be made in all three.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), Guid("87529764-C99F-4BAD-A031-E64D84B713E4")]
-    public class MIDERIXUserFieldsAlbumClass : ICPSUserFields, MIDERIXUserFieldsAlbum, ICPSAlbumCoreEvents_Event, IEnumerable
+    public partial class MIDERIXUserFieldsAlbumClass : ICPSUserFields, MIDERIXUserFieldsAlbum, ICPSAlbumCoreEvents_Event, IEnumerable
     {
         /// <summary>
         /// pUserFieldsEvents is marshaled as IDispatch, so the sink object passed here must be
@@ -131,7 +131,7 @@ namespace SynoZo
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), Guid("EA503526-E837-4B60-AEA2-7DB1CA74525B")]
-    public class MIDERIXUserFieldsItemClass : ICPSUserFields, MIDERIXUserFieldsItem, ICPSAlbumCoreEvents_Event, IEnumerable
+    public partial class MIDERIXUserFieldsItemClass : ICPSUserFields, MIDERIXUserFieldsItem, ICPSAlbumCoreEvents_Event, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)]
         public virtual extern void Connect([In, MarshalAs(UnmanagedType.IUnknown)] object pConnection, [In] int lID, [In, MarshalAs(UnmanagedType.IDispatch)] object pUserFieldsEvents);
@@ -173,7 +173,7 @@ namespace SynoZo
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), Guid("64E1117B-3D3D-478D-AA9F-42F58D9DC0CF")]
-    public class MIDERIXUserFieldsLibraryClass : ICPSUserFields, MIDERIXUserFieldsLibrary, ICPSAlbumCoreEvents_Event, IEnumerable
+    public partial class MIDERIXUserFieldsLibraryClass : ICPSUserFields, MIDERIXUserFieldsLibrary, ICPSAlbumCoreEvents_Event, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)]
         public virtual extern void Connect([In, MarshalAs(UnmanagedType.IUnknown)] object pConnection, [In] int lID, [In, MarshalAs(UnmanagedType.IDispatch)] object pUserFieldsEvents);

@@ -160,7 +160,7 @@ namespace SynoZo
     /// which the runtime requires to parse the list.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("583CC1DB-0418-433A-BD86-8B2E41F9E4C2"), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
-    public class MIDERIXAlbumClass : ICPSAlbum, MIDERIXAlbum, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXAlbumClass : ICPSAlbum, MIDERIXAlbum, ICPSAlbumCoreEvents_Event
     {
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -8,7 +8,7 @@ namespace SynoZo {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
-    public class MIDERIXAllAlbumsAlbumClass : ICPSAlbum, MIDERIXAllAlbumsAlbum, ICPSAlbumCoreEvents_Event {
+    public partial class MIDERIXAllAlbumsAlbumClass : ICPSAlbum, MIDERIXAllAlbumsAlbum, ICPSAlbumCoreEvents_Event {
         
         /// <summary>
         /// The signature, parameter order and dispatch ID must match the album interface in the
@@ -207,7 +207,7 @@ namespace SynoZo {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SynoZo.ICPSAlbumCoreEvents\0\0")]
-    public class MIDERIXAllFilesClass : ICPSAlbum, MIDERIXAllFiles, ICPSAlbumCoreEvents_Event {
+    public partial class MIDERIXAllFilesClass : ICPSAlbum, MIDERIXAllFiles, ICPSAlbumCoreEvents_Event {
         
         /// <summary>
         /// This class repeats the album methods with the same dispatch IDs as the all-albums class,

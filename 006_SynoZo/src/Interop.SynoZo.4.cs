@@ -20,7 +20,7 @@ namespace SynoZo
     /// ICPSAlbumCoreEvents_Event.
     /// </summary>
     [ComImport, ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), ClassInterface((short) 0), Guid("C4FBB39F-4B1A-4F7C-9B60-45FD2E0847B5"), TypeLibType((short) 2)]
-    public class MIDERIXArchiveClass : ICPSAlbum, MIDERIXArchive, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXArchiveClass : ICPSAlbum, MIDERIXArchive, ICPSAlbumCoreEvents_Event
     {
         /// <summary>
         /// An extern member with no DllImport: the runtime forwards the call to the COM object and
@@ -140,7 +140,7 @@ namespace SynoZo
     /// against ICPSAlbum works with either.
     /// </summary>
     [ClassInterface((short) 0), ComImport, ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), Guid("A1BD2B70-CADA-4E2F-B2FE-13A565A7AF6E"), TypeLibType((short) 2)]
-    public class MIDERIXBinClass : ICPSAlbum, MIDERIXBin, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXBinClass : ICPSAlbum, MIDERIXBin, ICPSAlbumCoreEvents_Event
     {
         /// <summary>
         /// As in the archive class, the int is the native return value and failures arrive as

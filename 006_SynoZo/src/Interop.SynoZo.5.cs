@@ -14,7 +14,7 @@ namespace SynoZo
     [ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
-    public class MIDERIXClipboardClass : ICPSAlbum, MIDERIXClipboard, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXClipboardClass : ICPSAlbum, MIDERIXClipboard, ICPSAlbumCoreEvents_Event
     {
         
         // Methode : Add

@@ -36,7 +36,7 @@ namespace SynoZo
     /// _Event interface that the class implements.
     /// </summary>
     [Guid("FA8ED638-2532-454F-822A-B1AA8DFF2FED"), TypeLibType((short) 2), ComImport, ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0SynoZo.ICPSAlbumSpecificEvents\0\0"), ClassInterface((short) 0)]
-    public class MIDERIXItemCollectionClass : ICPSItemCollection, MIDERIXItemCollection, ICPSAlbumCoreEvents_Event, ICPSAlbumSpecificEvents_Event
+    public partial class MIDERIXItemCollectionClass : ICPSItemCollection, MIDERIXItemCollection, ICPSAlbumCoreEvents_Event, ICPSAlbumSpecificEvents_Event
     {
         /// <summary>
         /// The four arguments are passed as raw COM pointers, one IUnknown followed by three
@@ -126,7 +126,7 @@ namespace SynoZo
     /// members fails at run time.
     /// </summary>
     [TypeLibType((short) 2), Guid("BCB53F99-D8ED-436C-A1CD-4A2B3BC8ABBD"), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0"), ClassInterface((short) 0), ComImport]
-    public class MIDERIXKeywordsItemClass : ICPSKeywords, MIDERIXKeywordsItem, ICPSAlbumCoreEvents_Event, IEnumerable
+    public partial class MIDERIXKeywordsItemClass : ICPSKeywords, MIDERIXKeywordsItem, ICPSAlbumCoreEvents_Event, IEnumerable
     {
         /// <summary>
         /// Connect binds this keyword collection to the item whose ID is given. Pair it with

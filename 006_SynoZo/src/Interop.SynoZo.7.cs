@@ -13,7 +13,7 @@ namespace SynoZo
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
-	public class MIDERIXPhotoItemClass : ICPSItem, MIDERIXPhotoItem, ICPSAlbumCoreEvents_Event, ICPSPhotoItem
+	public partial class MIDERIXPhotoItemClass : ICPSItem, MIDERIXPhotoItem, ICPSAlbumCoreEvents_Event, ICPSPhotoItem
 	{
 		/// <summary>
 		/// DispId values must stay equal to the native dispatch IDs; late-bound callers resolve
@@ -119,7 +119,7 @@ namespace SynoZo
 	[ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class MIDERIXPlaylistItemClass : ICPSItem, MIDERIXPlaylistItem, ICPSAlbumCoreEvents_Event, ICPSAlbum
+	public partial class MIDERIXPlaylistItemClass : ICPSItem, MIDERIXPlaylistItem, ICPSAlbumCoreEvents_Event, ICPSAlbum
 	{
 		[DispId(1610743808)]
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -11,7 +11,7 @@ namespace SynoZo
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class MIDERIXRootClass : MIDERIXRoot, ICPSAlbum, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXRootClass : MIDERIXRoot, ICPSAlbum, ICPSAlbumCoreEvents_Event
     {
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace SynoZo
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class MIDERIXRecentlyImportedClass : MIDERIXRecentlyImported, ICPSAlbum, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXRecentlyImportedClass : MIDERIXRecentlyImported, ICPSAlbum, ICPSAlbumCoreEvents_Event
     {
 
         /// <summary>

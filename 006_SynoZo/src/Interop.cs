@@ -50,7 +50,7 @@ namespace SynoZo {
     /// Implements the add/remove pair for ThumbnailReady on one source object; add and remove both
     /// lock on the provider, so they never interleave on the same instance.
     /// </summary>
-    internal sealed class _ICPSThumbnailGeneratorEvents_EventProvider : _ICPSThumbnailGeneratorEvents_Event, IDisposable {
+    internal sealed partial class _ICPSThumbnailGeneratorEvents_EventProvider : _ICPSThumbnailGeneratorEvents_Event, IDisposable {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         /// <summary>
         /// Every sink currently advised, in the order they were added; null before the first add
@@ -195,7 +195,7 @@ namespace SynoZo {
     /// Same lazy connect, per-handler advise and release-on-last-remove scheme as the thumbnail
     /// provider, applied to ItemDestroyed.
     /// </summary>
-    internal sealed class ICPSAlbumSpecificEvents_EventProvider : ICPSAlbumSpecificEvents_Event, IDisposable {
+    internal sealed partial class ICPSAlbumSpecificEvents_EventProvider : ICPSAlbumSpecificEvents_Event, IDisposable {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;

@@ -16,7 +16,7 @@ namespace SynoZo
     [ComSourceInterfaces(typeof(ICPSAlbumCoreEvents))]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class MIDERIXDeviceAlbumClass : ICPSAlbum, MIDERIXDeviceAlbum, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXDeviceAlbumClass : ICPSAlbum, MIDERIXDeviceAlbum, ICPSAlbumCoreEvents_Event
     {
         /// <summary>
         /// Add and AddEx take the dates as VARIANTs (UnmanagedType.Struct), so a boxed DateTime, a

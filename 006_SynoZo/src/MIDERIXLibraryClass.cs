@@ -12,7 +12,7 @@ namespace SynoZo
     /// attribute format requires.
     /// </summary>
     [ComImport, TypeLibType((short) 2), Guid("BBD9A8F3-B36C-4027-A61A-D75A0A052A4D"), ClassInterface((short) 0), ComSourceInterfaces("SynoZo.ICPSAlbumCoreEvents\0\0")]
-    public class MIDERIXLibraryClass : ICPSLibrary, MIDERIXLibrary, ICPSAlbumCoreEvents_Event
+    public partial class MIDERIXLibraryClass : ICPSLibrary, MIDERIXLibrary, ICPSAlbumCoreEvents_Event
     {
         /// <summary>
         /// DispId must match the native type library's dispatch identifier; changing it breaks

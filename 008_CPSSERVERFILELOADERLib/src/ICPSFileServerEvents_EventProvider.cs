@@ -157,7 +157,6 @@ internal sealed partial class ICPSFileServerEvents_EventProvider : ICPSFileServe
 
     /// <summary>Implements IDisposable</summary>
     public void Dispose() {
-        this.Finalize();
         System.GC.SuppressFinalize(this);
     }
 }

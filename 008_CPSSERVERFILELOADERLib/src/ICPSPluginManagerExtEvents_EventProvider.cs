@@ -104,7 +104,6 @@ internal sealed partial class ICPSPluginManagerExtEvents_EventProvider : ICPSPlu
 
     /// <summary>Implements IDisposable</summary>
     public void Dispose() {
-        this.Finalize();
         System.GC.SuppressFinalize(this);
     }
 }

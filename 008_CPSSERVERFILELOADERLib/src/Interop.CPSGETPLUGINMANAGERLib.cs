@@ -12,7 +12,7 @@ namespace CPSSERVERFILELOADERLib
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPSCOMMONINTERFACESLib.ICPSPluginManagerExtEvents, Interop.CPSCOMMONINTERFACESLib, Version=1.0.0.0, " +
         "Culture=neutral, PublicKeyToken=null\0\0")]
-    public class MIDERIXGetPluginManagerClass : CPSCOMMONINTERFACESLib.ICPSPluginManagerExt, MIDERIXGetPluginManager, ICPSPluginManagerExtEvents_Event
+    public partial class MIDERIXGetPluginManagerClass : CPSCOMMONINTERFACESLib.ICPSPluginManagerExt, MIDERIXGetPluginManager, ICPSPluginManagerExtEvents_Event
     {
         /// <summary>
         /// Method GetNumberOfItems

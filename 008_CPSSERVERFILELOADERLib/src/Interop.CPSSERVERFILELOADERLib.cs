@@ -12,7 +12,7 @@ namespace CPSSERVERFILELOADERLib
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPSCOMMONINTERFACESLib.ICPSFileServerEvents, Interop.CPSCOMMONINTERFACESLib, Version=1.0.0.0, Cul" +
         "ture=neutral, PublicKeyToken=null\0\0")]
-    public class MIDERIXFileLoaderClass : CPSCOMMONINTERFACESLib.ICPSFileServer, MIDERIXFileLoader, ICPSFileServerEvents_Event, CPSCOMMONINTERFACESLib.ICPSInputDeviceManager
+    public partial class MIDERIXFileLoaderClass : CPSCOMMONINTERFACESLib.ICPSFileServer, MIDERIXFileLoader, ICPSFileServerEvents_Event, CPSCOMMONINTERFACESLib.ICPSInputDeviceManager
     {
         /// <summary>
         /// Method GetFileInfo

@@ -21,7 +21,7 @@ namespace CPSSERVERFILELOADERLib;
 [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.GuidAttribute("C87DBC9E-C457-4C7F-9F1E-614307E19CDB")]
 [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-public class MIDERIXCameraPluginManagerClass : CPSCOMMONINTERFACESLib.ICPSPluginManagerExt, MIDERIXCameraPluginManager, ICPSPluginManagerExtEvents_Event {
+public partial class MIDERIXCameraPluginManagerClass : CPSCOMMONINTERFACESLib.ICPSPluginManagerExt, MIDERIXCameraPluginManager, ICPSPluginManagerExtEvents_Event {
 
     /// <summary>
     /// InternalCall with extern means no managed body exists; the DispId values identify each

@@ -43,10 +43,11 @@ using TextBox = System.Windows.Controls.TextBox;
 using UserControl = System.Windows.Controls.UserControl;
 using CommonChoice = Valletra.RCPlugin.RcBurnSupport.CommonChoice;
 using DataResources = RcData.Properties.Resources;
-using FxResources = PelvaNia.Properties.Resources;
 
 namespace RcData
 {
+	using FxResources = PelvaNia.Properties.Resources;
+
 	/// <summary>
 	/// Interaction logic for DataTask.xaml
 	/// </summary>
@@ -164,6 +165,70 @@ namespace RcData
 		public static DependencyProperty EnableSpanningProperty = DependencyProperty.Register("EnableSpanning", typeof (bool), typeof (DataTask), new PropertyMetadata(false, OnEnableSpanningChanged));
 
 		public static DependencyProperty IsDiscLoadedProperty = DependencyProperty.Register("IsDiscLoaded", typeof (bool), typeof (DataTask), new PropertyMetadata(false, OnIsDiscLoadedChanged));
+
+		public DataTask()
+		{
+			InitializeComponent();
+
+			_PathHistory = new Stack<string>();
+			_PathForwardHistory = new Stack<string>();
+			_FilesInError = new FileListItems();
+			_LargeFilesInError = new FileListItems();
+
+			var engine = PluginMgr.Current.ServiceList["RCEngine"].GetService(typeof (EnginePxClass)) as EnginePx;
+			engine.OnReading += Engine_OnReading;
+			engine.OnNewMedia += _Engine_OnNewMedia;
+			engine.OnNoMedia += _Engine_OnNoMedia;
+
+			_DataTask = new DataDiscTaskPx();
+			_DataTask.OnInsertMedia += discTask_OnInsertMedia;
+			_DataTask.OnError += discTask_OnError;
+			_DataTask.OnComplete += discTask_OnComplete;
+			_DataTask.OnCancelled += discTask_OnCancelled;
+			_DataTask.OnProgress += discTask_OnProgress;
+			_DataTask.OnCheckMedia += discTask_OnCheckMedia;
+			_DataTask.OnFileCheckEnd += _DataTask_OnFileCheckEnd;
+			_DataTask.OnInsertNextMedia += _DataTask_OnInsertNextMedia;
+			_DataTask.OnCatalogFileError += _DataTask_OnCatalogFileError;
+			_DataTask.OnFileError += _DataTask_OnFileError;
+			_DataTask.OnLoadDisc += _DataTask_OnLoadDisc;
+			_DataTask.OnScanStart += _DataTask_OnScanStart;
+			_DataTask.OnScanProgress += _DataTask_OnScanProgress;
+			_DataTask.OnScanEnd += _DataTask_OnScanEnd;
+
+			_DriveList = new DriveList(engine);
+			// The image destination is an entry with no engine drive; choosing it asks for the
+			// image file (DriveCombobox_SelectionChanged).
+			if (MyPlugin.EnableSaveToImage)
+			{
+				var imageItem = new DriveItem();
+				imageItem.Description = DataResources.StrDestinationCreateImage;
+				imageItem.IsRecorder = true;
+				imageItem.EngineIndex = -1;
+				_DriveList.AddCustomItem(imageItem);
+			}
+
+			_DriveList.View.Filter = DriveListViewFilter;
+			DriveCombobox.IsSynchronizedWithCurrentItem = true;
+			DriveCombobox.ItemsSource = _DriveList.View;
+
+			MakeBootableButton.IsEnabled = MyPlugin.EnableBootableDisc;
+			_firstActivate = true;
+
+			var labelerSrv = PluginMgr.Current.ServiceList["RcLabeller"];
+			if (labelerSrv != null)
+			{
+				var discLabeler = labelerSrv.GetService(typeof (DiscLabeller)) as DiscLabeller;
+				_LabellerInstalled = (discLabeler != null && discLabeler.IsInstalled);
+			}
+
+			BitBudgetFooter.SetDriveList(_DriveList);
+			SelectDefaultDrive();
+			EnableSpanning = Settings.Default.EnableSpanning;
+			QS_Initialize();
+			ConfigureNewProject();
+			Settings.Default.PropertyChanged += Default_PropertyChanged;
+		}
 
 		private void Engine_OnReading(DrivePx drive)
 		{
@@ -1854,6 +1919,41 @@ namespace RcData
 			UTrace.TraceOut.Info("--Leaving SaveProject_Click()");
 		}
 
+		private void ConfigureNewProject()
+		{
+			// Unloads a loaded disc first, then the project starts over on an empty container,
+			// shown as after a disc load.
+			IsDiscLoaded = false;
+			_DataTask.fileContainer = new FileContainerPx();
+			_DataTask_OnLoadDisc(_DataTask.fileContainer);
+			BitBudgetFooter.ProjectType = BitBudgetFooterControl.ProjectTypes.eProjNoneSelected;
+
+			VolumeLabelText.Text = string.Empty;
+			ProjectFileName = string.Empty;
+			IsBootable = false;
+			ClearPathHistory();
+			_QSCategoriesScanned.Clear();
+			_DataTask.ClearScanCategories();
+
+			DisplayPathTreeControl();
+			UpdateBitBudgetKBUsed();
+			UpdateMultipleCopyBurningInfo();
+			ProjectModified = false;
+		}
+
+		private void UnlockPaths()
+		{
+			// Releases every drive path this task holds; PathLocker leaves paths held by other
+			// tasks alone.
+			foreach (DriveItem item in _DriveList)
+			{
+				if (item.EngineIndex >= 0)
+				{
+					PathLocker.UnlockPath(TaskInfo.Key, item.Path);
+				}
+			}
+		}
+
 		private bool ConfirmNewProject()
 		{
 			if (Busy)
@@ -2409,6 +2509,7 @@ namespace RcData
 
 		private void _DataTask_OnLoadDisc(FileContainerPx loadedContainer)
 		{
+			loadedContainer.OnReplace += fileContainer_OnReplace;
 			_FileItems = new FileInfoItems(loadedContainer);
 			_FileItemsView = new CollectionViewSource();
 			_FileItemsView.Source = _FileItems.DisplayedFiles;
@@ -2459,7 +2560,7 @@ namespace RcData
 
 		private void _Engine_OnNoMedia(DrivePx drive)
 		{
-			if ((drive.index == _DriveList.GetSelectedDrive().index))
+			if (_DriveList.GetSelectedDrive() != null && (drive.index == _DriveList.GetSelectedDrive().index))
 			{
 				UpdateDiscTypeInfo(drive);
 				UpdateMultipleCopyBurningInfo();
@@ -2923,7 +3024,7 @@ namespace RcData
 							{
 								// Folders are recreated empty; their files follow as separate
 								// entries with their own media paths.
-								_FileItems.AddFolder(file.MediaPath, 0, 0u, 0);
+								_FileItems.AddFolder(file.MediaPath, 0, 0, 0);
 							}
 							else
 							{
@@ -3002,7 +3103,7 @@ namespace RcData
 							System.Runtime.InteropServices.ComTypes.FILETIME Out = new System.Runtime.InteropServices.ComTypes.FILETIME();
 							Win32.GetSystemTimeAsFileTime(ref Out);
 							Win32.FileTimeToLocalFileTime(ref Out, ref LocalOut);
-							_FileItems.AddFolder(media, (uint) (FileAttributePx.eFileAttributeIsDir | FileAttributePx.eFileAttributeNormal), LocalOut.dwLowDateTime, LocalOut.dwHighDateTime);
+							_FileItems.AddFolder(media, (int) (FileAttributePx.eFileAttributeIsDir | FileAttributePx.eFileAttributeNormal), LocalOut.dwLowDateTime, LocalOut.dwHighDateTime);
 						}
 						else
 						{

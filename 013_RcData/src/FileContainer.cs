@@ -1,6 +1,3 @@
-using Valletra.Valletra.CoreServices;
-using Valletra.RcLabellerSupport;
-using Valletra.VistaLibrary;
 
 namespace RcData
 {

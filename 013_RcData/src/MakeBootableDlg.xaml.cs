@@ -11,10 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Automation;
 using System.IO;
-using Valletra.Valletra.CoreServices;
 using Valletra.PluginFramework;
-using Valletra.RcLabellerSupport;
-using Valletra.VistaLibrary;
 using Valletra.WPF.Windows;
 using RcData.Properties;
 using PelvaNia.Framework;
@@ -192,6 +189,39 @@ namespace RcData
             OKButton.Visibility = Visibility.Visible;
             CancelButton.IsEnabled = false;
             CancelButton.Visibility = Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Reads the floppy in the first removable drive into a new image file. While it runs, the
+        /// dialog shows the progress and Cancel; once done the image is kept as the boot image and
+        /// OK closes, and a failed or cancelled read goes back to the choice.
+        /// </summary>
+        private void CreateFloppyImage()
+        {
+            string imageFile = GetTempImageName();
+            _RunningImageJob = true;
+            _CancelImageJob = false;
+            ShowProgress();
+
+            RCEngineLib.FloppyImagePx test = new RCEngineLib.FloppyImagePx();
+            test.OnProgress += test_OnProgress;
+            test.OnEnd += delegate(bool success)
+            {
+                if (success)
+                {
+                    RcData.Properties.Settings.Default.LastImageFile = imageFile;
+                    RcData.Properties.Settings.Default.BootImageFromHD = false;
+                    RcData.Properties.Settings.Default.Save();
+                    ImagePath.Text = imageFile;
+                    DisplayOKSuccess();
+                }
+                else
+                {
+                    _RunningImageJob = false;
+                    ShowImageSelection();
+                }
+            };
+            test.Start(_FirstFloppy, imageFile);
         }
 
         // Make a full path + name to a unique image file name.

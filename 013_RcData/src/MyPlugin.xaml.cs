@@ -7,10 +7,7 @@
  */
 using System;
 using System.Windows;
-using Valletra.Valletra.CoreServices;
 using Valletra.PluginFramework;
-using Valletra.RcLabellerSupport;
-using Valletra.VistaLibrary;
 using RcData.Properties;
 using USys = System.Windows.Forms;
 using PelvaNia.Framework;

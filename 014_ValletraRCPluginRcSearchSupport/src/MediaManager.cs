@@ -180,8 +180,8 @@ namespace Valletra.RCPlugin.RcSearchSupport
         }
 
         /// <summary>
-        /// Asks the worker to exit, waits up to WORKTHREAD_JOIN_TIMEOUT for it to end, and aborts
-        /// it if it doesn't. It always returns true.
+        /// Asks the worker to exit, waits up to WORKTHREAD_JOIN_TIMEOUT for it to end, and then on
+        /// until it does. It always returns true.
         /// </summary>
         public bool Uninit()
         {
@@ -191,17 +191,17 @@ namespace Valletra.RCPlugin.RcSearchSupport
 
             // WaitAny favors the lowest signaled index, so queued query or item work in slots 1–4
             // runs before Exit in slot 5 is seen. A long query can therefore outlast the
-            // one-second join and trigger the abort.
+            // one-second join; the thread can't be aborted, so it is then waited for.
             if (!_Thread.Join(WORKTHREAD_JOIN_TIMEOUT))
             {
-                // Force the thread aborted, after a second of a join timeout
-                _Thread.Abort();
+                // Wait for the thread to finish its work and exit, after a second of a join timeout
+                _Thread.Join();
 
                 // De-init should have already run via the MMC_Exit command, but just in case
                 WT_DeinitMediaMgr();
             }
 
-            // The handles are closed only after the thread has ended or been aborted, so the
+            // The handles are closed only after the thread has ended, so the
             // worker never waits on a closed handle.
             for (int i = 0; i < (int)MediaMgrCmd.MMC_NumCommands; ++i)
             {
@@ -310,7 +310,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                     SearchData.EMCProjectInfo item = new SearchData.EMCProjectInfo(namesArray[i],
                                                                                    typesArray[i],
                                                                                    trackNosArray[i],
-                                                                                   monikersArray[i].TrimStart(VALLETRA_MLFILE_HEADER.ToCharArray()),
+                                                                                   MonikerToPath(monikersArray[i]),
                                                                                    dateCreatedsArray[i],
                                                                                    dateModifiedsArray[i]);
                     projectItems.Add(item);
@@ -519,7 +519,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                                 break;
                             case VarFieldType.VFT_Moniker:
                                 string path = item[i].ToString();
-                                mediaInfo.Filename = path.TrimStart(VALLETRA_MLFILE_HEADER.ToCharArray());
+                                mediaInfo.Filename = MonikerToPath(path);
                                 break;
                             case VarFieldType.VFT_Album:
                                 mediaInfo.Album = item[i].ToString();
@@ -586,7 +586,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                             {
                                 SearchData.MediaInfo mediaInfo = new SearchData.MediaInfo();
                                 mediaInfo.ID = idsArray[j];
-                                mediaInfo.Filename = fileExtsArray[j].TrimStart(VALLETRA_MLFILE_HEADER.ToCharArray());
+                                mediaInfo.Filename = MonikerToPath(fileExtsArray[j]);
                                 // These entries get a fixed type of 22 and an empty extension, and
                                 // their artist, album, title and duration stay unset.
                                 mediaInfo.Type = 22;
@@ -643,7 +643,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                         if (2 == item.Type || 22 == item.Type)
                         {
                             SearchData.MediaInfo mediaInfo = new SearchData.MediaInfo();
-                            mediaInfo.Filename = item.Moniker.TrimStart(VALLETRA_MLFILE_HEADER.ToCharArray());
+                            mediaInfo.Filename = MonikerToPath(item.Moniker);
                             mediaInfo.FileExtension = mediaInfo.Filename.Substring(mediaInfo.Filename.LastIndexOf("."));
                             mediaInfo.Type = item.Type;
                             mediaInfo.ID = item.ID;

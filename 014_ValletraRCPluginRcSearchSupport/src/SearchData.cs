@@ -7,10 +7,8 @@
 using System;
 
 
-namespace Valletra.RCPlugin.RcSearchSupport
+namespace Valletra.RCPlugin.SearchData
 {
-    public class SearchData
-    {
         /// <summary>
         /// One search result. The media manager fills it either field by field from library query
         /// rows, or through GetAudioItemInfoFromAlbumCorePlugin, which takes it by ref.
@@ -56,7 +54,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
             }
             /// <summary>
             /// Filename reads and writes the _LocalPath field. It holds the path left after the
-            /// moniker prefix characters are trimmed.
+            /// moniker prefix is removed.
             /// </summary>
             public string Filename
             {
@@ -148,4 +146,3 @@ namespace Valletra.RCPlugin.RcSearchSupport
             }
         }
     }
-}

@@ -37,29 +37,36 @@ namespace UTrace
 	        eTraceSimple        //: Simple Instrumentation
         }
 
+        [Flags]
+        public enum ETraceInfo
+        {
+            eTraceInfoNone      = 0x00,
+            eTraceInfoMethod    = 0x01,
+            eTraceInfoLine      = 0x02,
+            eTraceInfoFile      = 0x04,
+            eTraceInfoMethodLineFile = eTraceInfoMethod | eTraceInfoLine | eTraceInfoFile,
+            eTraceInfoUser      = 0x08,
+            eTraceInfoMachine   = 0x10
+        }
+
         
-        [StructLayout(LayoutKind.Explicit)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         struct UTraceMessage
         {
  	        /// <summary>
- 	        /// The explicit offsets fix the layout the viewer reads. Bytes 0, 4 and 8 hold three
+ 	        /// The sequential ANSI layout fixes the layout the viewer reads. Bytes 0, 4 and 8 hold three
  	        /// ints, the component starts at 12, and the message starts at 12 + 64 = 76.
  	        /// </summary>
- 	        [FieldOffset(0)]
 	        private int m_iSize;
 
-	        [FieldOffset(4)]
  	        private int m_iSignature;
 
-	        [FieldOffset(8)]
 	        private int m_eTraceLevel;
 
 	        [MarshalAs(UnmanagedType.ByValTStr, SizeConst=UTraceSecrets.iSizeTraceComponentName)]
-	        [FieldOffset(12)]
             private string m_straComponent;
 
 	        [MarshalAs(UnmanagedType.ByValTStr, SizeConst=UTraceSecrets.iSizeTraceMessage)]
-	        [FieldOffset(76)]
 	        private string  m_straMessage;
 
 	        public UTraceMessage(ETraceLevel level, string component, string message)
@@ -327,6 +334,9 @@ namespace UTrace
 
         protected static IntPtr FindTraceApplication()
         {	
+            // Where Windows is absent there is no trace viewer to find.
+            if (!OperatingSystem.IsWindows())
+                return IntPtr.Zero;
 	        IntPtr hTraceApp = FindWindow(UTraceSecrets.strTraceWindowClassName, null);
             return hTraceApp;
         }

@@ -153,7 +153,7 @@ namespace Valletra.WPF.Utils
                     triedLaunchTutorial = true;
                     // Process.Start opens the file with its registered handler, such as the
                     // default browser for .htm. Any failure is traced and reported as false.
-                    Process.Start(tutorialLocation);
+                    Process.Start(new ProcessStartInfo(tutorialLocation) { UseShellExecute = true });
                 }
             }
             catch (Exception e_Help)

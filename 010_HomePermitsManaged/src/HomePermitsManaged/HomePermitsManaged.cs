@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 
 namespace HomePermitsManaged
 {
@@ -13,7 +14,12 @@ namespace HomePermitsManaged
         eCorruptInstallationNoPermission = 3,
         eFailedEULA = 2,
         eTrialExpiredNoPermission = 1,
-        eNoPrivilege = 5
+        eNoPrivilege = 5,
+        PTL_Success = eApplicationHasPermission,
+        PTL_InTrial_Expired = eTrialExpiredNoPermission,
+        PTL_FailedEULA = eFailedEULA,
+        PTL_CorruptInstall = eCorruptInstallationNoPermission,
+        PTL_InTrial = eTrialModeHasPermission
     }
 
     public enum emLS_ReturnCode : uint
@@ -26,7 +32,8 @@ namespace HomePermitsManaged
     public enum emMUI_ReturnCode : uint
     {
         MUI_NoError = 0,
-        MUI_Error
+        MUI_Error,
+        MUI_Success = MUI_NoError
     }
     public enum emSC_CookieReturnCode : uint
     {
@@ -50,7 +57,8 @@ namespace HomePermitsManaged
         /// <summary>
         /// Not-found is all bits set (uint max), kept apart from the small enabled/disabled values.
         /// </summary>
-        eFeatureNotFound=0xFFFFFFFF
+        eFeatureNotFound=0xFFFFFFFF,
+        FeatureEnabled=eFeatureEnabled
     }
 
     /// <summary>
@@ -82,6 +90,46 @@ namespace HomePermitsManaged
         public unsafe int DispatchFactoryInstallInFolderManaged(String path)
         {
             return Module1.im(Module1.ja(path));
+        }
+        public emMUI_ReturnCode GetUserLanguageManaged(ArrayList languages, ref ushort langCode)
+        {
+            return Module1.GetUserLanguage(languages, ref langCode);
+        }
+        public emHomePermitsReturnCode PermissionToLaunchManaged(String productId, bool showUI, IntPtr hwnd, ValletraKeyClass key, bool checkUpdates)
+        {
+            return Module1.PermissionToLaunch(productId, showUI, hwnd, key, checkUpdates);
+        }
+        public bool GetValueManaged(String certGuid, String name, ref String value)
+        {
+            return Module1.GetValue(certGuid, name, ref value);
+        }
+        public emFeatureEnabledState IsFeatureEnabledManaged(String feature)
+        {
+            return Module1.IsFeatureEnabled(feature);
+        }
+        public emLS_ReturnCode DoRegisterManaged(String productId, String language, IntPtr hwnd, bool force)
+        {
+            return Module1.DoRegister(productId, language, hwnd, force);
+        }
+        public emUpdatesReturnCode InvokeUpdateManaged(String productId, String language, bool background)
+        {
+            return Module1.InvokeUpdate(productId, language, background);
+        }
+        public bool IsRegisteredManaged(String productId)
+        {
+            return Module1.IsRegistered(productId);
+        }
+        public bool GetSuiteGUIDAndSuiteCDKeyManaged(String productId, ref String suiteGUID, ref String suiteCDKey)
+        {
+            return Module1.GetSuiteGUIDAndSuiteCDKey(productId, ref suiteGUID, ref suiteCDKey);
+        }
+        public bool GetCDKeyManaged(String productId, ValletraKeyClass key)
+        {
+            return Module1.GetCDKey(productId, key);
+        }
+        public int GetLocalGUIDsManaged(ArrayList guids)
+        {
+            return Module1.GetLocalGUIDs(guids);
         }
     }
 

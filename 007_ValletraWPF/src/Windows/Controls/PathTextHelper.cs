@@ -63,9 +63,9 @@ namespace Valletra.WPF.Windows.Controls
                 foreach (string part in newParts)
                 {
                     // Puts a separator after every part but the last, using
-                    // Path.DirectorySeparatorChar.
+                    // the backslash the path was split on.
                     if (i < partCount)
-                        sb.AppendFormat("{0}{1}", part, Path.DirectorySeparatorChar);
+                        sb.AppendFormat("{0}{1}", part, '\\');
                     else
                         sb.Append(part);
                     i++;

@@ -89,4 +89,9 @@ namespace Valletra.WPF.Windows.Controls.Date
 
 		#endregion
 	}
+
+	/// <summary>
+	/// Handles an entry that failed to parse.
+	/// </summary>
+	public delegate void InvalidEntryEventHandler(object sender, InvalidEntryEventArgs e);
 }

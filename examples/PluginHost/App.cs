@@ -1,0 +1,66 @@
+/*
+ * The program's start. It creates the host's main window, hands PluginMgr every plug-in assembly
+ * (each creates its Plugin from its XAML, registers its tasks, option pages, read-only settings
+ * and services, and starts the services), lists the tasks and stops the services at exit.
+ * The launch check belongs to the host program; this start runs behind it and does not call it.
+ */
+using System;
+using System.Reflection;
+using System.Windows;
+using PelvaNia.Framework;
+using Valletra.PluginFramework;
+using Valletra.WPF.Windows;
+
+namespace PluginHost
+{
+    public class App : ApplicationBase
+    {
+        /// <summary>
+        /// The plug-in assemblies handed to PluginMgr, in load order; each is a ProjectReference of
+        /// this project. The four plug-ins are RcBurnSupport (first: its "RCEngine" service is used
+        /// by the others), RcLabellerSupport, RcSearchSupport and RcData; add each here as it builds.
+        /// </summary>
+        private static readonly string[] _Plugins =
+        {
+            "RcLabellerSupport",
+            "RcSearchSupport",
+            "RcData",
+        };
+
+        [STAThread]
+        public static void Main()
+        {
+            new App().Run();
+        }
+
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            PelvaNia.MainWindow window = new PelvaNia.MainWindow();
+            window.ActivateCommand = PluginCommands.ActivateCommand;
+            window.FileNewCommand = PluginCommands.FileNewCommand;
+            window.FileOpenCommand = PluginCommands.FileOpenCommand;
+            window.FileSaveCommand = PluginCommands.FileSaveCommand;
+            window.FileSaveAsCommand = PluginCommands.FileSaveAsCommand;
+            window.ReadProjectFile = fileName => new ProjectFileInfo(fileName);
+            window.ProjectTaskKey = info => ((ProjectFileInfo)info).TaskKey;
+            // Shown first: the plug-ins' message boxes are owned by the main window.
+            MainWindow = window;
+            window.Show();
+
+            foreach (string name in _Plugins)
+            {
+                PluginMgr.Current.Load(Assembly.Load(name));
+            }
+
+            window.ShowTasks();
+        }
+
+        protected override void OnExit(ExitEventArgs e)
+        {
+            PluginMgr.Current.StopServices();
+            base.OnExit(e);
+        }
+    }
+}
