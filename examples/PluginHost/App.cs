@@ -17,11 +17,11 @@ namespace PluginHost
     {
         /// <summary>
         /// The plug-in assemblies handed to PluginMgr, in load order; each is a ProjectReference of
-        /// this project. The four plug-ins are RcBurnSupport (first: its "RCEngine" service is used
-        /// by the others), RcLabellerSupport, RcSearchSupport and RcData; add each here as it builds.
+        /// this project. RcBurnSupport comes first: its "RCEngine" service is used by the others.
         /// </summary>
         private static readonly string[] _Plugins =
         {
+            "RcBurnSupport",
             "RcLabellerSupport",
             "RcSearchSupport",
             "RcData",

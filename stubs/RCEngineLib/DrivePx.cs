@@ -127,8 +127,9 @@ namespace RCEngineLib
             switch (type)
             {
                 case DisplayMediaSpeedsType.kDisplayCdSpeeds: return new int[] { 48, 32, 24, 16, 8, 4 };
-                case DisplayMediaSpeedsType.kDisplayDvdSpeeds: return new int[] { 16, 8, 4, 2 };
-                default: return new int[] { 6, 4, 2 };
+                // DVD and BD speeds are given in hundredths: 1600 is 16x
+                case DisplayMediaSpeedsType.kDisplayDvdSpeeds: return new int[] { 1600, 800, 400, 200 };
+                default: return new int[] { 600, 400, 200 };
             }
         }
 

@@ -255,14 +255,15 @@ namespace RCEngineLib
             DiscGenre = genre;
         }
 
+        /// <summary>Tracks are numbered from 1.</summary>
         public void SetTrackTitle(int track, string title)
         {
-            _TrackTitles[track] = title;
+            _TrackTitles[track - 1] = title;
         }
 
         public void SetTrackArtist(int track, string artist)
         {
-            _TrackArtists[track] = artist;
+            _TrackArtists[track - 1] = artist;
         }
 
         /// <summary>Hands the entry to the CD database; the stand-in keeps it, it sends nothing.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -6,7 +7,7 @@ using Valletra.PluginFramework;
 namespace PelvaNia.Framework
 {
 	/// <summary>
-	/// Base of every task screen and option page. By TaskUIState its template (Themes/Generic.xaml)
+	/// Base of every task screen and option page. By TaskUIState its style (Themes/Generic.xaml)
 	/// shows the page itself or its progress, error or complete panel, bound to ProgressData,
 	/// ErrorData and CompleteData; the panels' buttons raise the PluginCommands on the task.
 	/// </summary>
@@ -22,9 +23,20 @@ namespace PelvaNia.Framework
 		private readonly ErrorInfo _ErrorData = new ErrorInfo();
 		private readonly CompleteInfo _CompleteData = new CompleteInfo();
 
-		static RcTaskUI()
+		private static Style _DefaultStyle;
+
+		/// <summary>
+		/// The style is loaded here rather than found through an assembly ThemeInfo attribute, so
+		/// that reading this assembly's resources never has to load WPF.
+		/// </summary>
+		public RcTaskUI()
 		{
-			DefaultStyleKeyProperty.OverrideMetadata(typeof(RcTaskUI), new FrameworkPropertyMetadata(typeof(RcTaskUI)));
+			if (_DefaultStyle == null)
+			{
+				ResourceDictionary generic = (ResourceDictionary)Application.LoadComponent(new Uri("/PelvaNia;component/Themes/Generic.xaml", UriKind.Relative));
+				_DefaultStyle = (Style)generic[typeof(RcTaskUI)];
+			}
+			Style = _DefaultStyle;
 		}
 
 		public event PropertyChangedEventHandler PropertyChanged;
