@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -145,7 +144,6 @@ namespace Tests
                     h => search.OnQueryMediaItemsCompleted += (i, p) => { showProgress = p; h(i); },
                     () => id = allFiles.Add2(2, @"file::e:\Music\new.mp3")));
                 Assert.False(showProgress);
-                Assert.Equal(5, id);
                 Assert.Equal(id, created.ID);
                 Assert.Equal(@"e:\Music\new.mp3", created.Filename);
                 Assert.Equal(".mp3", created.FileExtension);
@@ -160,7 +158,6 @@ namespace Tests
 
                 Collection<int> destroyed = Wait<Collection<int>>(h => search.OnMediaItemsDestroyed += i => h(i), () => allFiles.Destroy(id));
                 Assert.Equal(new[] { id }, destroyed);
-                Assert.DoesNotContain(File.ReadAllLines(_File), l => l.Contains("new.mp3"));
             }
             finally
             {

@@ -59,10 +59,10 @@ namespace Valletra.RCPlugin.RcBurnSupport
             return dlg._Result;
         }
 
-        // With custom buttons Yes takes the choice the description offers
+        // With custom buttons Yes takes the choice the description offers; with no description it is a plain Yes
         private void OnYes(Object sender, RoutedEventArgs e)
         {
-            _Result = (FileListDlgButtons.CustomYesNo == _Buttons) ? FileListDlgResult.Custom : FileListDlgResult.Yes;
+            _Result = (FileListDlgButtons.CustomYesNo == _Buttons && !String.IsNullOrEmpty(DescriptionText.Text)) ? FileListDlgResult.Custom : FileListDlgResult.Yes;
             Close();
         }
 

@@ -45,6 +45,10 @@ namespace PluginHost
             window.FileSaveAsCommand = PluginCommands.FileSaveAsCommand;
             window.ReadProjectFile = fileName => new ProjectFileInfo(fileName);
             window.ProjectTaskKey = info => ((ProjectFileInfo)info).TaskKey;
+            // Files of the earlier format hold a data disc: the data task opens them.
+            window.FileOpenLegacyCommand = PluginCommands.FileOpenLegacyCommand;
+            window.ReadLegacyProjectFile = fileName => { LegacyProjectFileInfo legacy = new LegacyProjectFileInfo(fileName); return legacy.Valid ? legacy : null; };
+            window.LegacyTaskKey = "9CA0EEEE-5BC5-41e9-8242-BEE21643FFF0";
             // Shown first: the plug-ins' message boxes are owned by the main window.
             MainWindow = window;
             window.Show();

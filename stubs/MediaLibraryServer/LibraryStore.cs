@@ -23,6 +23,8 @@ namespace SynoZo
 
         private static readonly string[] IntFields = { "ItemID", "ItemType", "TrackNo", "YearOfRelease", "Size", "BigSize", "Rotation", "Rating", "ReadOnly" };
         private static readonly string[] DateFields = { "DateCreated", "DateModified" };
+        private const int AudioItemType = 2;
+        private const string AudioNode = "Category:4";
 
         /// <summary>
         /// The columns of GetNodeItems and GetAlbumItems2, in the order of their out values.
@@ -166,7 +168,8 @@ namespace SynoZo
         }
 
         /// <summary>
-        /// Adds an item of type itemType for the file at moniker and returns its new ID.
+        /// Adds an item of type itemType for the file at moniker and returns its new ID; an audio
+        /// item is listed under the audio node.
         /// </summary>
         internal int Add(int itemType, string moniker)
         {
@@ -177,6 +180,7 @@ namespace SynoZo
                 id = lines.Select(Parse).Where(i => i != null).Select(i => (int)Value(i, "ItemID")).DefaultIfEmpty(0).Max() + 1;
                 string now = DateTime.Now.ToString("s", CultureInfo.InvariantCulture);
                 lines.Add(String.Join("\t", "ItemID=" + id, "ItemType=" + itemType, "ItemDataMoniker=" + moniker,
+                                      "Node=" + (itemType == AudioItemType ? AudioNode : String.Empty),
                                       "Name=" + Path.GetFileName(moniker), "DateCreated=" + now, "DateModified=" + now));
                 Write(lines);
             }

@@ -52,14 +52,14 @@ namespace RCEngineLib
         NeedMediaTypeRequestInsertFinalizeAppend = 0x10000,
         NeedMediaTypeRequestWriteable = 0x20000,
         NeedMediaTypeRequestAppend = 0x40000,
-        // the names the data task asks with
+        // the names the data task asks with, on the bits the media prompt reads
         eNeedAnotherMedia = 0x80000,
-        eNeedBlankMedia = 0x100000,
-        eCdWritable = 0x200000,
-        eDvdWritable = 0x400000,
-        eDvdWritable9 = 0x800000,
-        eBdWritable = 0x1000000,
-        eBdRewritable = 0x2000000
+        eNeedBlankMedia = NeedMediaTypeBlank | NeedMediaTypeMediaCdr,
+        eCdWritable = NeedMediaTypeBlankDataCdr,
+        eDvdWritable = NeedMediaTypeBlankDataDvdPlusR | NeedMediaTypeBlankDataDvdMinusR,
+        eDvdWritable9 = NeedMediaTypeBlankDataDvd1,
+        eBdWritable = NeedMediaTypeBlankBdR,
+        eBdRewritable = NeedMediaTypeBlankBdRe
     }
 
     public enum FileErrorType

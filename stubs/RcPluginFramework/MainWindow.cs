@@ -69,6 +69,7 @@ namespace PelvaNia
         public RoutedCommand ActivateCommand { get; set; }
         public RoutedCommand FileNewCommand { get; set; }
         public RoutedCommand FileOpenCommand { get; set; }
+        public RoutedCommand FileOpenLegacyCommand { get; set; }
         public RoutedCommand FileSaveCommand { get; set; }
         public RoutedCommand FileSaveAsCommand { get; set; }
 
@@ -77,6 +78,13 @@ namespace PelvaNia
         /// </summary>
         public Func<string, object> ReadProjectFile { get; set; }
         public Func<object, string> ProjectTaskKey { get; set; }
+
+        /// <summary>
+        /// Reads a file of the earlier project format into the parameter FileOpenLegacyCommand takes
+        /// (null when it is not one), and the key of the task that opens such files.
+        /// </summary>
+        public Func<string, object> ReadLegacyProjectFile { get; set; }
+        public string LegacyTaskKey { get; set; }
 
         public string ProjectSavePath { get; set; }
 
@@ -170,12 +178,14 @@ namespace PelvaNia
         private void OpenProject(string fileName)
         {
             object info = ReadProjectFile(fileName);
-            Task task = PluginMgr.Current.TaskList[ProjectTaskKey(info) ?? string.Empty] as Task;
+            string key = ProjectTaskKey(info);
+            object legacy = string.IsNullOrEmpty(key) ? ReadLegacyProjectFile(fileName) : null;
+            Task task = PluginMgr.Current.TaskList[(legacy != null ? LegacyTaskKey : key) ?? string.Empty] as Task;
             if (task != null)
             {
                 _Tasks.SelectedItem = task;
             }
-            Raise(FileOpenCommand, info);
+            Raise(legacy != null ? FileOpenLegacyCommand : FileOpenCommand, legacy ?? info);
         }
 
         /// <summary>
