@@ -809,6 +809,8 @@ namespace RcData
 
 			EnableDisableDeleteBtn();
 			HandlePathChanged();
+			// Back to idle: a start that failed or was declined releases the block it took.
+			((MainWindow) Application.Current.MainWindow).DestroyBlockReasonForShutdown();
 			Busy = false;
 		}
 

@@ -184,6 +184,7 @@ namespace PelvaNia
             if (task != null)
             {
                 _Tasks.SelectedItem = task;
+                AddRecentProject(fileName);
             }
             Raise(legacy != null ? FileOpenLegacyCommand : FileOpenCommand, legacy ?? info);
         }
