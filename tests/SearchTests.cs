@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -158,6 +159,30 @@ namespace Tests
 
                 Collection<int> destroyed = Wait<Collection<int>>(h => search.OnMediaItemsDestroyed += i => h(i), () => allFiles.Destroy(id));
                 Assert.Equal(new[] { id }, destroyed);
+            }
+            finally
+            {
+                Stop();
+            }
+        }
+
+        [Fact]
+        public void ACreatedFileWithoutExtensionIsReportedAndTheNextOneToo()
+        {
+            ISearchService search = Start();
+            try
+            {
+                MIDERIXAlbum allFiles = (MIDERIXAlbum)new MIDERIXLibFactory().CreateLibrary(_File).GetAlbum(SynoZo.Library.ALL_FILES_ID);
+                List<MediaInfo> reported = new List<MediaInfo>();
+                using (ManualResetEventSlim done = new ManualResetEventSlim())
+                {
+                    search.OnQueryMediaItemsCompleted += (i, p) => { reported.AddRange(i); if (reported.Count == 2) done.Set(); };
+                    allFiles.Add2(22, @"file::d:\Docs\README");
+                    allFiles.Add2(2, @"file::e:\Music\next.mp3");
+                    Assert.True(done.Wait(10000));
+                }
+                Assert.Equal(new[] { @"d:\Docs\README", @"e:\Music\next.mp3" }, reported.Select(i => i.Filename));
+                Assert.Equal(new[] { string.Empty, ".mp3" }, reported.Select(i => i.FileExtension));
             }
             finally
             {

@@ -3156,6 +3156,8 @@ namespace RcData
 			_LargeFilesInError.Clear();
 			_FilesInError.Clear();
 			_CancelBurn = false;
+			_TotalSpanDiscCount = 0;
+			_CurrentSpanDisc = 0;
 
 			// VerifyDiscs has three values: 0 means software verify is on, 1 means hardware verify
 			// only, and 2 means both are off. Hardware verify applies only to BD, so on a system

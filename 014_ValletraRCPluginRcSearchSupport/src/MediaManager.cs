@@ -529,9 +529,9 @@ namespace Valletra.RCPlugin.RcSearchSupport
                                 break;
                         }
                     }
-                    // The extension is taken from the last '.' onward and keeps the dot: a file
-                    // song.mp3 gives ".mp3".
-                    mediaInfo.FileExtension = mediaInfo.Filename.Substring(mediaInfo.Filename.LastIndexOf("."));
+                    // The extension keeps the dot: a file song.mp3 gives ".mp3", a file
+                    // without one gives "".
+                    mediaInfo.FileExtension = System.IO.Path.GetExtension(mediaInfo.Filename);
 
                     matchingResults.Add(mediaInfo);
                 }// for
@@ -644,7 +644,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                         {
                             SearchData.MediaInfo mediaInfo = new SearchData.MediaInfo();
                             mediaInfo.Filename = MonikerToPath(item.Moniker);
-                            mediaInfo.FileExtension = mediaInfo.Filename.Substring(mediaInfo.Filename.LastIndexOf("."));
+                            mediaInfo.FileExtension = System.IO.Path.GetExtension(mediaInfo.Filename);
                             mediaInfo.Type = item.Type;
                             mediaInfo.ID = item.ID;
                             GetAudioItemInfoFromAlbumCorePlugin(item.ID, ref mediaInfo);

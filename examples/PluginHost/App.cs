@@ -43,6 +43,9 @@ namespace PluginHost
             window.FileOpenCommand = PluginCommands.FileOpenCommand;
             window.FileSaveCommand = PluginCommands.FileSaveCommand;
             window.FileSaveAsCommand = PluginCommands.FileSaveAsCommand;
+            window.HelpCommand = PluginCommands.HelpCommand;
+            window.TutorialCommand = PluginCommands.TutorialCommand;
+            window.ProjectFilter = PelvaNia.Properties.Resources.RcsProjectSaveFilter + "|" + PelvaNia.Properties.Resources.RcsAllFilesFilter;
             window.ReadProjectFile = fileName => new ProjectFileInfo(fileName);
             window.ProjectTaskKey = info => ((ProjectFileInfo)info).TaskKey;
             // Files of the earlier format hold a data disc: the data task opens them.

@@ -2,8 +2,9 @@
  * Stand-in for the host program's main window (PelvaNia.MainWindow). It lists the registered
  * tasks (hidden ones left out), shows the chosen task's UI and raises the task's Activate and File
  * commands on it from its menu. The commands are the plug-ins' own routed commands, handed in by
- * the application that creates the window. It also blocks closing while a task holds a block
- * reason, opens a project in the task that saved it, and keeps the project folder and recent projects.
+ * the application that creates the window; its Help menu raises Help and Tutorial with a HelpArgs and
+ * says so when no help answered. It also blocks closing while a task holds a block reason, opens a
+ * project in the task that saved it, and keeps the project folder and recent projects.
  */
 using System;
 using System.Collections.Generic;
@@ -28,6 +29,7 @@ namespace PelvaNia
         private readonly ContentControl _TaskHost = new ContentControl();
         private readonly Menu _Menu = new Menu();
         private readonly MenuItem _Recent = new MenuItem() { Header = "_Recent Projects" };
+        private readonly MenuItem _Help = new MenuItem() { Header = "_Help" };
         private bool _ShutdownBlocked;
 
         #endregion
@@ -49,6 +51,11 @@ namespace PelvaNia
             file.Items.Add(_Recent);
             file.Items.Add(NewItem("E_xit", delegate { Close(); }));
             _Menu.Items.Add(file);
+            MenuItem help = NewItem("_Help", delegate { RaiseHelp(HelpCommand); });
+            help.InputGestureText = "F1";
+            _Help.Items.Add(help);
+            _Help.Items.Add(NewItem("_Tutorial", delegate { RaiseHelp(TutorialCommand); }));
+            _Menu.Items.Add(_Help);
 
             DockPanel panel = new DockPanel();
             DockPanel.SetDock(_Menu, Dock.Top);
@@ -72,6 +79,8 @@ namespace PelvaNia
         public RoutedCommand FileOpenLegacyCommand { get; set; }
         public RoutedCommand FileSaveCommand { get; set; }
         public RoutedCommand FileSaveAsCommand { get; set; }
+        public RoutedCommand HelpCommand { get; set; }
+        public RoutedCommand TutorialCommand { get; set; }
 
         /// <summary>
         /// Reads a project file into the parameter FileOpenCommand takes, and the key of the task that saved it.
@@ -87,6 +96,9 @@ namespace PelvaNia
         public string LegacyTaskKey { get; set; }
 
         public string ProjectSavePath { get; set; }
+
+        /// <summary>The filter of the File > Open dialog.</summary>
+        public string ProjectFilter { get; set; }
 
         public TaskUI CurrentTaskUI
         {
@@ -120,7 +132,7 @@ namespace PelvaNia
                 };
                 tools.Items.Add(item);
             }
-            _Menu.Items.Add(tools);
+            _Menu.Items.Insert(_Menu.Items.IndexOf(_Help), tools);
 
             _Tasks.SelectedIndex = 0;
         }
@@ -148,6 +160,7 @@ namespace PelvaNia
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.InitialDirectory = ProjectSavePath;
+            dlg.Filter = ProjectFilter;
             if (dlg.ShowDialog(this) == true)
             {
                 OpenProject(dlg.FileName);
@@ -173,6 +186,16 @@ namespace PelvaNia
                 e.Cancel = true;
             }
             base.OnClosing(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.Key == Key.F1 && _Menu.IsEnabled)
+            {
+                e.Handled = true;
+                RaiseHelp(HelpCommand);
+            }
+            base.OnKeyDown(e);
         }
 
         private void OpenProject(string fileName)
@@ -214,6 +237,19 @@ namespace PelvaNia
             if (command != null && CurrentTaskUI != null)
             {
                 command.Execute(parameter, CurrentTaskUI);
+            }
+        }
+
+        /// <summary>
+        /// Raises Help or Tutorial on the task shown; says so when no help answered.
+        /// </summary>
+        private void RaiseHelp(RoutedCommand command)
+        {
+            HelpArgs args = new HelpArgs();
+            Raise(command, args);
+            if (!args.Handled)
+            {
+                MessageBox.Show(this, "No help is installed for this task.", Title, MessageBoxButton.OK, MessageBoxImage.Information);
             }
         }
 

@@ -180,7 +180,8 @@ namespace Valletra.PluginFramework
         }
 
         /// <summary>
-        /// One tab per shown option page; OK saves every page, Restore Defaults resets the page shown.
+        /// One tab per shown option page; OK saves every page, Restore Defaults resets the page shown,
+        /// Help raises the Help command the pages bind with a HelpArgs on the page shown.
         /// </summary>
         internal bool ShowOptionsDlg(IEnumerable<OptionTask> options)
         {
@@ -201,6 +202,7 @@ namespace Valletra.PluginFramework
             Button ok = new Button() { Content = "OK", IsDefault = true, Width = 90, Margin = new Thickness(4) };
             Button cancel = new Button() { Content = "Cancel", IsCancel = true, Width = 90, Margin = new Thickness(4) };
             Button restore = new Button() { Content = "Restore Defaults", Width = 120, Margin = new Thickness(4) };
+            Button help = new Button() { Content = "Help", Width = 90, Margin = new Thickness(4) };
             ok.Click += delegate
             {
                 foreach (TabItem tab in tabs.Items)
@@ -221,11 +223,21 @@ namespace Valletra.PluginFramework
                     page.OnRestoreDefaults();
                 }
             };
+            help.Click += delegate
+            {
+                HelpArgs args = new HelpArgs();
+                System.Windows.Input.ApplicationCommands.Help.Execute(args, tabs.SelectedContent as IInputElement);
+                if (!args.Handled)
+                {
+                    MessageBox.Show(dlg, "No help is installed for this page.", dlg.Title, MessageBoxButton.OK, MessageBoxImage.Information);
+                }
+            };
 
             StackPanel buttons = new StackPanel() { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
             buttons.Children.Add(restore);
             buttons.Children.Add(ok);
             buttons.Children.Add(cancel);
+            buttons.Children.Add(help);
             DockPanel panel = new DockPanel();
             DockPanel.SetDock(buttons, Dock.Bottom);
             panel.Children.Add(buttons);
