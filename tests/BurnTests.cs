@@ -138,10 +138,11 @@ namespace Tests
             DrivePx drive = engine[0];
             drive.Close(true);
 
-            // The simulated recorder holds a blank DVD-R.
+            // The simulated recorder holds a blank DVD-RW.
             DiscPx disc = drive.get_Disc(DiscInfoType.eDiscOnDrive);
-            Assert.Equal(Resources.RcsMPT_DVDMR + ", " + Resources.RcsMLT_BLANK, DiscTaskHelper.GetBasicDiscTypeString(disc));
-            Assert.Equal(Resources.RcsMPT_DVDMR + ", " + Resources.RcsMLT_BLANK, DiscTaskHelper.GetDiscTypeString(disc, "none"));
+            string expected = Resources.RcsMPT_DVDMRW + ", " + Resources.RcsMLT_BLANK + ", " + Resources.RcsErasable;
+            Assert.Equal(expected, DiscTaskHelper.GetBasicDiscTypeString(disc));
+            Assert.Equal(expected, DiscTaskHelper.GetDiscTypeString(disc, "none"));
 
             // With the tray open the drive reports no valid disc.
             drive.Eject(true);

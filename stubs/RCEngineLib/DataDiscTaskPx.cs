@@ -1,10 +1,13 @@
 // Stand-in for DataDiscTaskPx of the disc-burning engine's COM interop assembly RCEngineLib: records the files
 // of its container on the simulated drive's disc (reading every source file), spans a project over several
 // discs through a catalog, saves the project as an image file, loads an appendable disc and scans folders.
+// The ISO image types are written by DiscUtils' CDBuilder as ISO 9660 images with Joliet names; the GI types as
+// a list of the entries followed by the files' bytes.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using DiscUtils.Iso9660;
 using Entry = RCEngineLib.FileContainerPx.Entry;
 
 namespace RCEngineLib
@@ -433,7 +436,7 @@ namespace RCEngineLib
         /// <summary>Capacity of the media the catalog is made for: the kind asked for, else the disc in the drive.</summary>
         private int CatalogCapacityKB()
         {
-            NeedMediaType kinds = NeedMediaType.eCdWritable | NeedMediaType.eDvdWritable | NeedMediaType.eDvdWritable9 | NeedMediaType.eBdWritable | NeedMediaType.eBdRewritable;
+            NeedMediaType kinds = (NeedMediaType.eCdWritable | NeedMediaType.eDvdWritable | NeedMediaType.eDvdWritable9 | NeedMediaType.eBdWritable | NeedMediaType.eBdRewritable) & ~NeedMediaType.NeedMediaTypeBlank;
             DrivePx d = drive;
             Medium m = (d != null) ? d.Medium : null;
             if ((mediaType & kinds) == 0 && m != null && Medium.IsRecordable(m.PhysicalType))
@@ -521,6 +524,10 @@ namespace RCEngineLib
                 {
                     return null;
                 }
+                if (imageType == DataImageType.DataImageType_ISO || imageType == DataImageType.DataImageType_ISO_CD)
+                {
+                    return WriteIso(image, files);
+                }
                 using (StreamWriter header = new StreamWriter(image, System.Text.Encoding.UTF8, 4096, true))
                 {
                     header.WriteLine("{0} {1}", imageType, VolumeLabel);
@@ -539,6 +546,52 @@ namespace RCEngineLib
                 {
                     return new TaskErrorPx { Error = ProjectResultType.eProjErrIsoNotWritable };
                 }
+            }
+            return null;
+        }
+
+        /// <summary>Writes the folders and files as an ISO 9660 image, the boot image as its El Torito boot entry.</summary>
+        private TaskErrorPx WriteIso(FileStream image, List<Entry> files)
+        {
+            CDBuilder builder = new CDBuilder { UseJoliet = true, VolumeIdentifier = VolumeLabel };
+            foreach (Entry e in fileContainer.AllEntries())
+            {
+                if (e.IsDir)
+                {
+                    builder.AddDirectory(e.MediaPath.Trim('\\'));
+                }
+            }
+            if (!string.IsNullOrEmpty(BootablePath) && File.Exists(BootablePath))
+            {
+                // in the order of BootImageType: 1.44 MB floppy, 2.88 MB floppy, hard disk, NEC (1.2 MB) floppy
+                BootDeviceEmulation[] emulation = { BootDeviceEmulation.Diskette1440KiB, BootDeviceEmulation.Diskette2880KiB, BootDeviceEmulation.HardDisk, BootDeviceEmulation.Diskette1200KiB };
+                builder.SetBootImage(new MemoryStream(File.ReadAllBytes(BootablePath)), emulation[(int)BootableType], 0);
+            }
+            List<FileStream> sources = new List<FileStream>();
+            try
+            {
+                foreach (Entry e in files)
+                {
+                    sources.Add(new FileStream(e.SourcePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+                    builder.AddFile(e.MediaPath.TrimStart('\\'), sources[sources.Count - 1]);
+                }
+                using (Stream iso = builder.Build())
+                {
+                    byte[] buffer = new byte[1 << 20];
+                    long done = 0;
+                    int read;
+                    while ((read = iso.Read(buffer, 0, buffer.Length)) > 0 && !Cancelled)
+                    {
+                        image.Write(buffer, 0, read);
+                        done += read;
+                        // a file is done once the image has been read past its end
+                        Progress(ProgressPhaseType.ePhaseSave, done / 1024, iso.Length / 1024, sources.FindAll(s => s.Position == s.Length).Count, sources.Count, 0);
+                    }
+                }
+            }
+            finally
+            {
+                sources.ForEach(s => s.Dispose());
             }
             return null;
         }

@@ -127,7 +127,8 @@ namespace RCEngineLib
         /// <summary>The kind of blank disc a user puts in when asked for media.</summary>
         internal virtual MediaPhysicalType WantedType()
         {
-            NeedMediaType t = mediaType;
+            // the kind names share the blank bit; only their own bits tell them apart
+            NeedMediaType t = mediaType & ~NeedMediaType.NeedMediaTypeBlank;
             if ((t & NeedMediaType.eBdWritable) != 0) return MediaPhysicalType.Px_MPT_BD_R;
             if ((t & NeedMediaType.eBdRewritable) != 0) return MediaPhysicalType.Px_MPT_BD_RE;
             if ((t & NeedMediaType.eDvdWritable9) != 0) return MediaPhysicalType.Px_MPT_DVD_MinusR_DL;

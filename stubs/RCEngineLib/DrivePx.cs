@@ -1,7 +1,8 @@
 // Stand-in for DrivePx, DiscPx and DiscPxClass of the disc-burning engine's COM interop assembly RCEngineLib.
-// The device simulated: one CD/DVD/BD recorder holding a blank DVD-R. Opening the tray leaves the disc in it
+// The device simulated: one CD/DVD/BD recorder holding a blank DVD-RW. Opening the tray leaves the disc in it
 // (the drive then reports no media); closing it reads the disc again. When a task asks for media and the user
 // answers OK, a disc that still does not suit is taken as swapped for a new blank disc of the kind asked for.
+// When RCENGINE_AUDIO_CD is set, the drive starts with the audio CD that file describes instead (see CdDatabase.cs).
 using System;
 using System.Collections.Generic;
 
@@ -10,7 +11,7 @@ namespace RCEngineLib
     public class DrivePx
     {
         private readonly int _Index;
-        private Medium _Medium = new Medium(Medium.DefaultType);
+        private Medium _Medium = CdDatabase.ReadAudioCD() ?? new Medium(Medium.DefaultType);
         private TrayStateType _TrayState = TrayStateType.TrayStateClosed;
 
         internal DrivePx(int index)
@@ -179,7 +180,7 @@ namespace RCEngineLib
                 AtOnceType = m.AtOnceType;
                 VolumeLabel = m.VolumeLabel ?? string.Empty;
             }
-            title = string.Empty;
+            title = m.Title ?? string.Empty;
             MediaPhysicalType t = PhysicalType;
             CD = t == MediaPhysicalType.Px_MPT_CDROM || t == MediaPhysicalType.Px_MPT_CDR || t == MediaPhysicalType.Px_MPT_CDRW;
             DVD9 = t == MediaPhysicalType.Px_MPT_DVD_MinusR_DL || t == MediaPhysicalType.Px_MPT_DVD_PlusR_DL;
@@ -210,7 +211,7 @@ namespace RCEngineLib
         public int UsedKB { get { return Used * 2; } }
         public int TrackCount { get; private set; }
         public RecordType AtOnceType { get; private set; }
-        /// <summary>Album title of an audio disc; the simulated drive holds data discs only.</summary>
+        /// <summary>Album title of an audio disc, as the CD database lookup found it.</summary>
         public string title { get; private set; }
         /// <summary>Playing time of an audio disc (75 sectors a second).</summary>
         public int UsedSeconds { get { return (Used + 74) / 75; } }
@@ -225,7 +226,7 @@ namespace RCEngineLib
     /// <summary>The disc itself: its type, space, sessions and the files recorded on it.</summary>
     internal class Medium
     {
-        public const MediaPhysicalType DefaultType = MediaPhysicalType.Px_MPT_DVD_MinusR;
+        public const MediaPhysicalType DefaultType = MediaPhysicalType.Px_MPT_DVD_MinusRW;
 
         public MediaPhysicalType PhysicalType;
         public MediaLogicalType LogicalType = MediaLogicalType.Px_MLT_Blank;
@@ -234,6 +235,9 @@ namespace RCEngineLib
         public int TrackCount;
         public RecordType AtOnceType = RecordType.Px_DiscAtOnce;
         public string VolumeLabel = string.Empty;
+        /// <summary>Track lengths in seconds of an audio CD, and its album title; null on other discs.</summary>
+        public int[] TrackSeconds;
+        public string Title;
         /// <summary>The files and folders recorded so far.</summary>
         public readonly FileContainerPx Contents = new FileContainerPx();
 

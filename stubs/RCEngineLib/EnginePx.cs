@@ -1,7 +1,9 @@
 // Stand-in for EnginePx / EnginePxClass of the disc-burning engine's COM interop assembly RCEngineLib.
-// The engine is a device: this stand-in simulates one recorder drive (see DrivePx.cs) and no CD database server.
+// The engine is a device: this stand-in simulates one recorder drive (see DrivePx.cs); the CD database server is a
+// plain file (see CdDatabase.cs). Proxy settings are kept and not used.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RCEngineLib
 {
@@ -86,6 +88,13 @@ namespace RCEngineLib
         public void EnableInternetLookup(bool enable)
         {
             InternetLookupEnabled = enable;
+            if (enable)
+            {
+                foreach (DrivePx d in drive)
+                {
+                    LookUp(d);
+                }
+            }
         }
 
         public void EnableProxy(bool enable, string server, int port)
@@ -148,11 +157,54 @@ namespace RCEngineLib
             if (newMedia)
             {
                 RaiseAll(e => e.OnReading, h => h(d));
+                // each engine object that has the lookup on makes its own
+                RaiseAll(e => e.InternetLookupEnabled ? e : null, e => e.LookUp(d));
                 RaiseAll(e => e.OnNewMedia, h => h(d));
             }
             else
             {
                 RaiseAll(e => e.OnNoMedia, h => h(d));
+            }
+        }
+
+        /// <summary>
+        /// Looks the audio CD in the drive up in the CD database: one album names the disc, several are handed to the
+        /// user to choose from, none asks for the disc to be submitted.
+        /// </summary>
+        private void LookUp(DrivePx d)
+        {
+            Medium m = d.Medium;
+            if (d.TrayState != TrayStateType.TrayStateClosed || m == null || m.TrackSeconds == null)
+            {
+                return;
+            }
+            string discId = CdDatabase.DiscId(m.TrackSeconds);
+            string[][] albums = CdDatabase.Find(discId);
+            if (albums == null)
+            {
+                return;
+            }
+            if (albums.Length == 1)
+            {
+                m.Title = albums[0][2];
+            }
+            else if (albums.Length > 1)
+            {
+                MatchedDiscs matched = new MatchedDiscs(albums.Select(a => new KeyValuePair<string, string>(a[1], a[2]))) { _Medium = m };
+                EnginePxMatchedMultipleDiscsEventHandler handler = OnMatchedMultipleDiscs;
+                if (handler != null)
+                {
+                    _Sink.Raise(() => handler(matched));
+                }
+            }
+            else
+            {
+                SubmitDiscPx submit = new SubmitDiscPx(m.TrackCount) { _DiscId = discId };
+                EnginePxNoMatchedDiscFoundEventHandler handler = OnNoMatchedDiscFound;
+                if (handler != null)
+                {
+                    _Sink.Raise(() => handler(submit));
+                }
             }
         }
 
@@ -184,6 +236,8 @@ namespace RCEngineLib
     public class MatchedDiscs
     {
         private readonly List<KeyValuePair<string, string>> _Discs = new List<KeyValuePair<string, string>>();
+        /// <summary>The audio CD the choice names.</summary>
+        internal Medium _Medium;
 
         public MatchedDiscs(IEnumerable<KeyValuePair<string, string>> artistAndTitle)
         {
@@ -215,6 +269,10 @@ namespace RCEngineLib
                 throw new ArgumentOutOfRangeException("index");
             }
             Selected = index;
+            if (_Medium != null)
+            {
+                _Medium.Title = get_Title(index);
+            }
         }
     }
 
@@ -223,6 +281,7 @@ namespace RCEngineLib
     {
         private readonly string[] _TrackTitles;
         private readonly string[] _TrackArtists;
+        internal string _DiscId;
 
         public SubmitDiscPx(int trackCount)
         {
@@ -266,13 +325,14 @@ namespace RCEngineLib
             _TrackArtists[track - 1] = artist;
         }
 
-        /// <summary>Hands the entry to the CD database; the stand-in keeps it, it sends nothing.</summary>
+        /// <summary>Hands the entry to the CD database: it is added to the database file, so the next lookup finds it.</summary>
         public void Submit()
         {
             if (string.IsNullOrEmpty(DiscTitle))
             {
                 throw new InvalidOperationException("A disc is submitted with its title.");
             }
+            CdDatabase.Append(_DiscId, DiscArtist, DiscTitle, DiscGenre, _TrackTitles);
             Submitted = true;
         }
     }

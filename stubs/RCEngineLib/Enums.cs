@@ -55,11 +55,11 @@ namespace RCEngineLib
         // the names the data task asks with, on the bits the media prompt reads
         eNeedAnotherMedia = 0x80000,
         eNeedBlankMedia = NeedMediaTypeBlank | NeedMediaTypeMediaCdr,
-        eCdWritable = NeedMediaTypeBlankDataCdr,
-        eDvdWritable = NeedMediaTypeBlankDataDvdPlusR | NeedMediaTypeBlankDataDvdMinusR,
-        eDvdWritable9 = NeedMediaTypeBlankDataDvd1,
-        eBdWritable = NeedMediaTypeBlankBdR,
-        eBdRewritable = NeedMediaTypeBlankBdRe
+        eCdWritable = NeedMediaTypeBlank | NeedMediaTypeBlankDataCdr,
+        eDvdWritable = NeedMediaTypeBlank | NeedMediaTypeBlankDataDvdPlusR | NeedMediaTypeBlankDataDvdMinusR,
+        eDvdWritable9 = NeedMediaTypeBlank | NeedMediaTypeBlankDataDvd1,
+        eBdWritable = NeedMediaTypeBlank | NeedMediaTypeBlankBdR,
+        eBdRewritable = NeedMediaTypeBlank | NeedMediaTypeBlankBdRe
     }
 
     public enum FileErrorType
