@@ -313,7 +313,11 @@ namespace PelvaNia.Framework
 					// OpenSubKey returns null when the key is absent; the resulting exception is
 					// caught below and reported as false with empty outputs.
 					Microsoft.Win32.RegistryKey valletraCertificates = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Valletra\\Certificates11");
-					string[] productCertificates = valletraCertificates.GetSubKeyNames();
+					string[] productCertificates;
+					using (valletraCertificates)
+					{
+						productCertificates = valletraCertificates.GetSubKeyNames();
+					}
 
 					string retrievedValue;
 					foreach (string key in productCertificates)
@@ -382,7 +386,7 @@ namespace PelvaNia.Framework
 
 				try
 				{
-					Microsoft.Win32.RegistryKey registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Valletra\CDDB");
+					using (Microsoft.Win32.RegistryKey registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Valletra\CDDB"))
 					if (registry != null)
 					{
 						object value = registry.GetValue("TestSubmit");
@@ -447,7 +451,7 @@ namespace PelvaNia.Framework
 
 					// CreateSubKey creates the key if it is missing, so this runs even on a first
 					// launch.
-					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Valletra\ValletraCentral50\Preference");
+					using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Valletra\ValletraCentral50\Preference"))
 					if (key != null)
 					{
 						string currentValue = key.GetValue("ProductName") as string;
