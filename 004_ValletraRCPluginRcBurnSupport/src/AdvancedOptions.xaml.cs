@@ -100,7 +100,8 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 }
                 // Subscribed last, so a failure earlier in the constructor leaves the page without
                 // live updates from settings.
-                global::RcBurnSupport.Properties.Settings.Default.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Default_PropertyChanged);
+                // A weak subscription, so the static settings object does not keep closed pages alive.
+                System.ComponentModel.PropertyChangedEventManager.AddHandler(global::RcBurnSupport.Properties.Settings.Default, Default_PropertyChanged, string.Empty);
             }
             catch (Exception e)
             {
@@ -248,7 +249,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 RCEngineLib.DrivePx selectedDrive = engine.drive[selItem.EngineIndex];
                 try
                 {
-                    if (CDCombobox.SelectedValue != null)
+                    if (CDCombobox.SelectedValue != null && selectedDrive.CDRecorder)
                     {
                         KeyValuePair<string, int> idValue = (KeyValuePair<string, int>)CDCombobox.SelectedValue;
                         // The indexer adds a key that was not loaded at start, so a drive can gain
@@ -261,7 +262,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 }
                 try
                 {
-                    if (DVDCombobox.SelectedValue != null)
+                    if (DVDCombobox.SelectedValue != null && selectedDrive.DVDRecorder)
                     {
                         KeyValuePair<string, int> idValue = (KeyValuePair<string, int>)DVDCombobox.SelectedValue;
                         _DVDSpeeds[selectedDrive.StringID] = idValue.Value;
@@ -272,7 +273,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 }
                 try
                 {
-                    if (BDCombobox.SelectedValue != null)
+                    if (BDCombobox.SelectedValue != null && selectedDrive.BDRecorder)
                     {
                         KeyValuePair<string, int> idValue = (KeyValuePair<string, int>)BDCombobox.SelectedValue;
                         _BDSpeeds[selectedDrive.StringID] = idValue.Value;
@@ -296,7 +297,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
             OverburnCheckBox.GetBindingExpression(CheckBox.IsCheckedProperty).UpdateSource();
             OverburnSectorsText.GetBindingExpression(TextBox.TextProperty).UpdateSource();
 
-            RCEngineService engineService = PluginMgr.Current.ServiceList["RCEngine"].GetService(typeof(RCEngineService)) as RCEngineService;
+            RCEngineService engineService = PluginMgr.Current.ServiceList["RCEngine"]?.GetService(typeof(RCEngineService)) as RCEngineService;
             if (engineService != null)
             {
                 // Update engine with AutoRun setting
