@@ -99,7 +99,15 @@ namespace Valletra.RCPlugin.RcBurnSupport
             AudioCDLookupProxyAddressTextBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             AudioCDLookupProxyPortTextBox.GetBindingExpression(TextBox.TextProperty).UpdateSource();
 
-            RCEngineService engineService = PluginMgr.Current.ServiceList["RCEngine"].GetService(typeof(RCEngineService)) as RCEngineService;
+            RCEngineService engineService = null;
+            try
+            {
+                engineService = PluginMgr.Current.ServiceList["RCEngine"].GetService(typeof(RCEngineService)) as RCEngineService;
+            }
+            catch (Exception e)
+            {
+                UTrace.TraceOut.Error(e);
+            }
             if (engineService != null)
             {
                 // Update engine with Audio Cd Lookup setting
