@@ -233,9 +233,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 // The first disc is the partly filled one, so only the extra discs are shown as
                 // full; 3 discs give 2 full entries.
                 int addedFullDiscs = ((int)e.NewValue) - 1;
-                // The list is rebuilt only when the count differs, so setting the same disc count
-                // again leaves it as it is.
-                if (addedFullDiscs != fds.Count)
+                // The list is rebuilt when the count differs or the "more" label is shown, so
+                // setting the same disc count within the limit again leaves it as it is.
+                if (addedFullDiscs != fds.Count || _this.ShowMoreDiscLabel)
                 {
                     fds.Clear();
 
