@@ -20,7 +20,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
         {
             if (global::RcBurnSupport.Properties.Settings.Default.EnableAcousticAlert)
             {
-                RegistryKey readKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valletra\EMC12\OEM\Creator");
+                using (RegistryKey readKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valletra\EMC12\OEM\Creator"))
                 if (readKey != null)
                 {
                     Object result = readKey.GetValue("Media");
