@@ -64,6 +64,8 @@ namespace Valletra.RCPlugin.RcBurnSupport
             InitializeComponent();
             this.Title = Properties.Resources.BurnSupport_EraseDlgTitle;
             _taskUI = taskUI;
+            // Attached before the engine task is made, so a failure there still closes the dialog.
+            this.ContentRendered += new EventHandler(DiscToolsDlg_ContentRendered);
 
             _toolTask = new DiscToolTaskPxClass();
             _toolTask.ToolTask = taskType;
@@ -75,8 +77,6 @@ namespace Valletra.RCPlugin.RcBurnSupport
             _discTask.OnError += discTask_OnError;
             _discTask.OnEnd += discTask_OnEnd;
             _discTask.OnProgress += discTask_OnProgress;
-
-            this.ContentRendered += new EventHandler(DiscToolsDlg_ContentRendered);
         }
 
         //////////////////////////////////////////////////////////////////////
@@ -99,6 +99,12 @@ namespace Valletra.RCPlugin.RcBurnSupport
         {
             // Started after the first render so the dialog is visible before the engine may prompt
             // for media or report progress.
+            if (_discTask == null)
+            {
+                _result = DiscToolsDlgResult.StartupError;
+                Close();
+                return;
+            }
             _projectResult = _discTask.Start(StartDiscTaskType.StartDiscTaskModeg_secure);
             // Any result other than ResultNone means the task did not start, and the dialog closes
             // without waiting for OnEnd.
