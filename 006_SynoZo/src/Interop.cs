@@ -158,10 +158,20 @@ namespace SynoZo {
             this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         /// <summary>
-        /// Only suppresses finalization; sinks stay advised until their handlers are removed one by
-        /// one.
+        /// Unadvises every sink still attached, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (_ICPSThumbnailGeneratorEvents_SinkHelper sink in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -279,6 +289,16 @@ namespace SynoZo {
             this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (ICPSAlbumSpecificEvents_SinkHelper sink in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
