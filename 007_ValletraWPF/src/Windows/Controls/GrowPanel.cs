@@ -207,10 +207,11 @@ namespace Valletra.WPF.Windows.Controls
                 Double H_Startingborder = H_Framecenter - (child.DesiredSize.Width / 2.0);      // horizontal starting location
                 Double V_Startingborder = (finalSize.Height / 2.0) - (child.DesiredSize.Height / 2.0);      // vertical starting location
 
-                // An existing TransformGroup marks a child as already set up. Handlers and the
+                // _setUpChildren marks a child as already set up. Handlers and the
                 // transform are therefore attached once per child, not on every arrange pass.
-                if (!(child.RenderTransform is TransformGroup))     // if doesn't already have a transform group
+                if (!this._setUpChildren.Contains(child))     // if not yet set up by this panel
                 {
+                    this._setUpChildren.Add(child);
                     // center the object's transform origin
                     child.RenderTransformOrigin = new Point(0.5, 0.5);
                     // The ScaleTransform must be the group's first child, since both the branch
@@ -340,6 +341,9 @@ namespace Valletra.WPF.Windows.Controls
         // store relative scale factors of frames so that the original 'fat/skinny'
         // property stays the same.
         private List<double> _scaleList;
+
+        // children that have been given this panel's TransformGroup and mouse handlers
+        private HashSet<UIElement> _setUpChildren = new HashSet<UIElement>();
 
         #endregion
     }
