@@ -42,10 +42,10 @@ namespace Valletra.WPF.Windows.Controls
         // Provide a dependency event so that the XAML that hosts this control can detect when the TotalX
         // property value changes so that binding can refresh.
         public static readonly RoutedEvent TotalXChangedEvent = EventManager.RegisterRoutedEvent
-        ("TotalXChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<Color>), typeof(LineChart));
+        ("TotalXChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<double>), typeof(LineChart));
 
         // Provide a CLR event wrapper for the dependency event so that it can be wired using +=
-        public event RoutedPropertyChangedEventHandler<Color> TotalXChanged
+        public event RoutedPropertyChangedEventHandler<double> TotalXChanged
         {
             add { AddHandler(TotalXChangedEvent, value); }
             remove { RemoveHandler(TotalXChangedEvent, value); }
@@ -87,10 +87,10 @@ namespace Valletra.WPF.Windows.Controls
         // Provide a dependency event so that the XAML that hosts this control can detect when the TotalY
         // property value changes so that binding can refresh.
         public static readonly RoutedEvent TotalYChangedEvent = EventManager.RegisterRoutedEvent
-        ("TotalYChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<Color>), typeof(LineChart));
+        ("TotalYChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<double>), typeof(LineChart));
 
         // Provide a CLR event wrapper for the dependency event so that it can be wired using +=
-        public event RoutedPropertyChangedEventHandler<Color> TotalYChanged
+        public event RoutedPropertyChangedEventHandler<double> TotalYChanged
         {
             add { AddHandler(TotalYChangedEvent, value); }
             remove { RemoveHandler(TotalYChangedEvent, value); }
@@ -128,10 +128,10 @@ namespace Valletra.WPF.Windows.Controls
         // Provide a dependency event so that the XAML that hosts this control can detect when the line
         // brush property value changes so that binding can refresh.
         public static readonly RoutedEvent LineBrushChangedEvent = EventManager.RegisterRoutedEvent
-            ("LineBrushChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<Color>), typeof(LineChart));
+            ("LineBrushChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<Brush>), typeof(LineChart));
 
         // Provide a CLR event wrapper for the dependency event so that it can be wired using +=
-        public event RoutedPropertyChangedEventHandler<Color> LineBrushChanged
+        public event RoutedPropertyChangedEventHandler<Brush> LineBrushChanged
         {
             add { AddHandler(LineBrushChangedEvent, value); }
             remove { RemoveHandler(LineBrushChangedEvent, value); }
@@ -210,6 +210,7 @@ namespace Valletra.WPF.Windows.Controls
         {
             // The subscription is made once, on the collection the getter returns when the control
             // is constructed.
+            SetValue(DataPointsProperty, new ObservableCollection<Point>());
             DataPoints.CollectionChanged += new NotifyCollectionChangedEventHandler(DataPoints_CollectionChanged);
         }
 
