@@ -77,8 +77,9 @@ namespace Valletra.WPF.Windows.Controls
             {
                 Window parent = Window.GetWindow(this);
                 // Window.GetWindow returns null when the title bar isn't yet inside a Window at
-                // initialization, and this line then throws.
-                parent.StateChanged += new EventHandler(TitleBar_StateChanged); 
+                // initialization, and then no handler is attached.
+                if (parent != null)
+                    parent.StateChanged += new EventHandler(TitleBar_StateChanged); 
             }
         }
 
