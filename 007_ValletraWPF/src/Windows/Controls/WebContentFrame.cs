@@ -172,7 +172,7 @@ namespace Valletra.WPF.Windows.Controls
         {
             if (WebBrowserFrame != null)
             {
-                WebBrowserFrame.Dispose();
+                Dispatcher.BeginInvoke(new Action(WebBrowserFrame.Dispose));
             }            
         }
 
@@ -233,7 +233,8 @@ namespace Valletra.WPF.Windows.Controls
         /// </summary>
         private void WebBrowserFrame_DocumentCompleted(object sender, System.Windows.Forms.WebBrowserDocumentCompletedEventArgs e)
         {
-            if (WebBrowserFrame.Width != WebBrowserFrame.Document.Body.OffsetRectangle.Width)
+            if (WebBrowserFrame.Document != null && WebBrowserFrame.Document.Body != null &&
+                WebBrowserFrame.Width != WebBrowserFrame.Document.Body.OffsetRectangle.Width)
             {
                 WebBrowserFrame.Document.Body.Style = string.Format("zoom:{0}", ControlScale);
 
@@ -255,10 +256,18 @@ namespace Valletra.WPF.Windows.Controls
                 !(WebBrowserFrame.Document.Url.AbsoluteUri.StartsWith("http") ||
                   WebBrowserFrame.Document.Url.AbsoluteUri.StartsWith("file")))
             {
-                _NavigationFailed = true;
-                // _NavigationFailed is already true here, so this switches the navigation to
-                // OfflineContent.
-                ResetContent();
+                if (_NavigationFailed)
+                {
+                    // The offline content did not load either, so stop here.
+                    _NavigationFailed = false;
+                }
+                else
+                {
+                    _NavigationFailed = true;
+                    // _NavigationFailed is already true here, so this switches the navigation to
+                    // OfflineContent.
+                    ResetContent();
+                }
             }
             else
             {
@@ -284,11 +293,9 @@ namespace Valletra.WPF.Windows.Controls
             {
                 ShowWebControl = false;
 
-                // When online is disabled, OfflineContent is picked here, but the next check still
-                // hides the control. This means offline content is never navigated to unless
-                // online is enabled.
+                // When online is disabled, OfflineContent is picked here and navigated to.
                 var OnlineContentToLoad = (EnableOnline && !_NavigationFailed) ? OnlineContent : OfflineContent;
-                if ((!EnableOnline) || string.IsNullOrEmpty(OnlineContentToLoad))
+                if (string.IsNullOrEmpty(OnlineContentToLoad))
                 {
                     _NavigationFailed = false; //we will use the offline content now. So no navigation failed.
                     // Hidden keeps the control's layout space. HideWindowsFormsHost is reached
