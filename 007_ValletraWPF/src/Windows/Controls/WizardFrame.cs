@@ -103,7 +103,7 @@ namespace Valletra.WPF.Windows.Controls
             }
 
             //if there is an existing data context the is passed in with the item then set the new content data context to the passed item
-            if (NavigationItem.DataContext != null)
+            if (NavigationItem != null && NavigationItem.DataContext != null)
             {
                 FrameworkElement FrameElement = e.Content as FrameworkElement;
 
