@@ -311,6 +311,24 @@ public static readonly DependencyProperty SweepDirectionProperty = DependencyPro
         }
 	}
 
+    protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+    {
+        base.OnPropertyChanged(e);
+
+        if (e.Property == StrokeProperty ||
+            e.Property == StrokeThicknessProperty ||
+            e.Property == StrokeStartLineCapProperty ||
+            e.Property == StrokeEndLineCapProperty ||
+            e.Property == StrokeDashCapProperty ||
+            e.Property == StrokeLineJoinProperty ||
+            e.Property == StrokeMiterLimitProperty ||
+            e.Property == StrokeDashOffsetProperty ||
+            e.Property == StrokeDashArrayProperty)
+        {
+            _pen = null;
+        }
+    }
+
      #endregion Protected Methods
 
     //------------------------------------------------------
@@ -413,8 +431,8 @@ public static readonly DependencyProperty SweepDirectionProperty = DependencyPro
             return null;
         }
 
-        // The pen is built once and cached. Later changes to Stroke or the Stroke* properties do
-        // not rebuild it while _pen is non-null.
+        // The pen is built once and cached. Changes to Stroke or the Stroke* properties clear the
+        // cache so that it is rebuilt here.
         if (_pen == null)
         {
             double thickness = 0.0;
