@@ -260,7 +260,7 @@ namespace Valletra.WPF.Windows
 
                     Point minSize = source.CompositionTarget.TransformToDevice.Transform(new Point(MinWidth, MinHeight));
 
-                    Point m1 = source.CompositionTarget.TransformToDevice.Transform(monitorInfo.rcWork.Location);
+                    Point m1 = monitorInfo.rcWork.Location;
                     // The maximized size is the primary screen's maximized size minus one
                     // resize-frame width on each side, converted to device pixels.
                     Point m2 = source.CompositionTarget.TransformToDevice.Transform(
@@ -313,9 +313,11 @@ namespace Valletra.WPF.Windows
             // not be rendered, which will result in the window losing all of it's region information and disappearing on the user's screen.
 
             // Renders the element to a 32-bit RGBA bitmap, which will be used for determining the window's region.
-            RenderTargetBitmap bmp = new RenderTargetBitmap((int)this.ActualWidth, (int)this.ActualHeight, 96, 96, PixelFormats.Pbgra32);
-            // The bitmap is sized from ActualWidth and ActualHeight at 96 DPI, so one bitmap pixel
-            // equals one device-independent unit, and the traced region uses those units.
+            Matrix toDevice = PresentationSource.FromVisual(this).CompositionTarget.TransformToDevice;
+            Point deviceSize = toDevice.Transform(new Point(this.ActualWidth, this.ActualHeight));
+            RenderTargetBitmap bmp = new RenderTargetBitmap((int)deviceSize.X, (int)deviceSize.Y, 96 * toDevice.M11, 96 * toDevice.M22, PixelFormats.Pbgra32);
+            // The bitmap is sized in device pixels at the display's DPI, so one bitmap pixel
+            // equals one device pixel, and the traced region uses those units.
             bmp.Render(regionVisual);
 
             // Obtains the window's handle.
@@ -385,7 +387,8 @@ namespace Valletra.WPF.Windows
 
             Win32.SetWindowRgn(pop.Handle, hRegion, true);
 
-            rgn.ReleaseHrgn(hRegion);
+            // The system owns the attached HRGN; only the managed Region is released here.
+            rgn.Dispose();
         }
 
         #endregion
