@@ -403,7 +403,7 @@ namespace CPSSERVERFILELOADERLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetIdentificationFromLiveList(
                         [In] int index, 
-                        [In, MarshalAs(UnmanagedType.BStr)] ref string pidentification, 
+                        [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pidentification, 
                         [In, Out, MarshalAs(UnmanagedType.BStr)] ref string ptranslatename, 
                         [In, Out] ref uint pType);
         
@@ -418,7 +418,7 @@ namespace CPSSERVERFILELOADERLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetIdentificationFromSupportedList(
                         [In] int index, 
-                        [In, MarshalAs(UnmanagedType.BStr)] ref string pidentification, 
+                        [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pidentification, 
                         [In, Out, MarshalAs(UnmanagedType.BStr)] ref string ptranslatename, 
                         [In, Out] ref uint pType);
         
@@ -444,7 +444,7 @@ namespace CPSSERVERFILELOADERLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SelectDeviceByIdentification(
                         [In, MarshalAs(UnmanagedType.BStr)] string identification, 
-                        [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppifc, 
+                        [In, Out, MarshalAs(UnmanagedType.IUnknown)] ref object ppifc, 
                         out uint presult, 
                         [In, Out] ref uint pType);
         
@@ -459,7 +459,7 @@ namespace CPSSERVERFILELOADERLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SelectDeviceByIndex(
                         [In] int index, 
-                        [In, MarshalAs(UnmanagedType.IUnknown)] ref object ppifc, 
+                        [In, Out, MarshalAs(UnmanagedType.IUnknown)] ref object ppifc, 
                         out uint presult, 
                         [In, Out] ref uint pType);
         
