@@ -38,8 +38,9 @@ namespace RcData
             // Index 1 is hidden when there is no BD recorder, so a stored 1 is moved to 2.
             NormalizeVerifyDiscsSetting();
             // Rechecks every time VerifyDiscs changes, including changes made by a defaults
-            // restore.
-            RcData.Properties.Settings.Default.PropertyChanged += SettingsPropertyChangedEventHandler;
+            // restore. A weak subscription, so the static settings object does not keep closed
+            // pages alive.
+            System.ComponentModel.PropertyChangedEventManager.AddHandler(RcData.Properties.Settings.Default, SettingsPropertyChangedEventHandler, string.Empty);
 
             // The advanced panels are created after the bindings and hosted in the Advanced tab;
             // OnSave and OnRestoreDefaults forward to them.
