@@ -314,18 +314,23 @@ namespace RcData
             long lFileTime = utcDate.Ticks - (new DateTime(1601, 1, 1)).Ticks;
             timeLo = Convert.ToUInt32(lFileTime % 0x100000000);
             timeHi = Convert.ToUInt32(lFileTime / 0x100000000);
-            _FileContainer.AddFolder(mediaPath, 0/*attrs*/, (int)timeLo, (int)timeHi);
-            UpdateContainerSize();
-            Display(this.CurrentMediaPath);
-
-            // Trigger Container End event
-            if (this.OnContainerBusyEnd != null)
+            try
             {
-                OnContainerBusyEnd();
+                _FileContainer.AddFolder(mediaPath, 0/*attrs*/, (int)timeLo, (int)timeHi);
+                UpdateContainerSize();
+                Display(this.CurrentMediaPath);
             }
+            finally
+            {
+                // Trigger Container End event
+                if (this.OnContainerBusyEnd != null)
+                {
+                    OnContainerBusyEnd();
+                }
 
-            // Release on File Container Mutex
-            ReleaseFileContainerMutex();
+                // Release on File Container Mutex
+                ReleaseFileContainerMutex();
+            }
         }
 
         /// <summary>
@@ -483,6 +488,10 @@ namespace RcData
                         UpdateContainerSize();
                     }
                 }
+                else if (triggerContainerEvent)
+                {
+                    UpdateContainerSize();
+                }
             }
 
             // Trigger Container End event
@@ -521,6 +530,10 @@ namespace RcData
                 if (HandleDeleteFile(mediaPath) == false)
                 {
                     _Refresh();
+                }
+                else
+                {
+                    UpdateContainerSize();
                 }
             }
 
@@ -690,6 +703,11 @@ namespace RcData
                 if (_AddFilesInProgress == null)
                 {
                     _AddFilesInProgress = new Mutex(true, "C4541CA9-75BD-4DA7-8870-DABA4224A6D9", out bRetVal);
+                    if (!bRetVal)
+                    {
+                        _AddFilesInProgress.Close();
+                        _AddFilesInProgress = null;
+                    }
                 }
 
                 if (!bRetVal)
@@ -735,7 +753,12 @@ namespace RcData
                     // A thread that already owns the mutex passes WaitOne at once, because a Mutex
                     // counts repeated waits by its owner. After a successful wait the mutex is
                     // released again right away and the loop ends.
-                    if (_FileContainerMutex.WaitOne(5, false))
+                    // The AddFiles worker does not take this mutex, so wait while an add is running.
+                    if (_AddFilesInProgress != null)
+                    {
+                        Thread.Sleep(5);
+                    }
+                    else if (_FileContainerMutex.WaitOne(5, false))
                     {
                         bRetVal = true;
                         _FileContainerMutex.ReleaseMutex();
