@@ -65,7 +65,7 @@ namespace RcData
                             // The bitmap is copied out before the icon handle is released, so the
                             // handle is not needed afterwards.
                             _FolderIcon = Imaging.CreateBitmapSourceFromHIcon(shFileInfo.hIcon, new Int32Rect(0, 0, 16, 16), options);
-                            Win32.DeleteObject(shFileInfo.hIcon);
+                            FileInfoItem.DestroyIcon(shFileInfo.hIcon);
                         }
                     }
                 }
