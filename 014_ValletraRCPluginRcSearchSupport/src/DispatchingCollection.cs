@@ -183,8 +183,9 @@ namespace Valletra.RCPlugin.RcSearchSupport
             if (_dispatcher.CheckAccess())
             {
                 // If no handler is attached, the event is dropped quietly.
-                if (collectionChanged != null)
-                    collectionChanged(this, e);
+                NotifyCollectionChangedEventHandler handler = collectionChanged;
+                if (handler != null)
+                    handler(this, e);
             }
             else
             {
