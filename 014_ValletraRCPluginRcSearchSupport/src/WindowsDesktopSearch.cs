@@ -94,6 +94,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
         public bool Init()
         {
             UTrace.TraceOut.Info("--Entering Init()", new object[0]);
+            this._Conn?.Dispose();
             // The connection string names only the Windows Search OLE DB provider, not any
             // database file.
             this._Conn = new OleDbConnection("Provider=Search.CollatorDSO.1;EXTENDED PROPERTIES=\"Application=Windows\";");
@@ -113,6 +114,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
         public bool Uninit()
         {
             UTrace.TraceOut.Info("--Entering Uninit()", new object[0]);
+            this._Conn?.Dispose();
             UTrace.TraceOut.Info("--Leaving Uninit()", new object[0]);
             return true;
         }
@@ -123,13 +125,13 @@ namespace Valletra.RCPlugin.RcSearchSupport
         public void QueryMediaItems()
         {
             UTrace.TraceOut.Info("--Entering QueryItems()", new object[0]);
-            // A fresh collection on each call, so listeners from an earlier query keep the list
-            // they were given.
-            this._ResultData = new ObservableCollection<MediaInfo>();
             // A worker starts only when none exists yet or the last one has finished; a call made
             // while one is running starts no second thread.
             if ((this._Thread == null) || (this._Thread.ThreadState == ThreadState.Stopped))
             {
+                // A fresh collection for each new run, so listeners from an earlier query keep
+                // the list they were given.
+                this._ResultData = new ObservableCollection<MediaInfo>();
                 this._Thread = new Thread(new ThreadStart(this.WorkerThread));
                 // A background thread doesn't keep the process alive at exit, and lowest priority
                 // keeps the scan from competing with the UI.
@@ -311,7 +313,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
                 // Any read failure is logged and a resource string is returned instead, so the
                 // caller never sees an exception from here.
                 UTrace.TraceOut.Error(exception);
-                artist = Resources.RcsUnknownAlbum;
+                artist = Resources.RcsUnknownArtist;
             }
             return artist;
         }
