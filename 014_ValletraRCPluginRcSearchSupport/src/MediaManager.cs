@@ -331,7 +331,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
             // Int32 other than 1. For example, 0 selects the owned window, while 1, a missing key
             // or a non-integer value selects Run(-1).
             bool modalOnly = true;
-            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valletra\EMC12\OEM\Common SDK");
+            using (Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valletra\EMC12\OEM\Common SDK"))
             if (regkey != null)
             {
                 object obj = regkey.GetValue(@"ModalOnTrayOnly");
