@@ -62,13 +62,13 @@ namespace Valletra.WPF.Windows
         {
             base.OnSourceInitialized(e);
             // Obtains the window's handle.
-            WindowInteropHelper pop = new WindowInteropHelper(this);
+            WindowInteropHelper interopHelper = new WindowInteropHelper(this);
 
             // This has to happen here rather than in the constructor, since the handle does not
             // exist until the source is initialized.
-            _Graphics = Graphics.FromHwnd(pop.Handle);
+            _Graphics = Graphics.FromHwnd(interopHelper.Handle);
 
-            HwndSource source = HwndSource.FromHwnd(pop.Handle);
+            HwndSource source = HwndSource.FromHwnd(interopHelper.Handle);
             source.AddHook(new HwndSourceHook(WndProc));
 
             // Updates the style of the window so it's borderless if region information has been set.
@@ -78,7 +78,7 @@ namespace Valletra.WPF.Windows
                 // frame, so the region clips client content rather than system chrome. The style
                 // is chosen only here, so setting a radius or region element after the handle
                 // exists changes the region but not the style.
-                Win32.SetWindowLong(pop.Handle, Win32.GWL_STYLE, Win32.WS_POPUP);
+                Win32.SetWindowLong(interopHelper.Handle, Win32.GWL_STYLE, Win32.WS_POPUP);
             }
 
             // Updates the window's region if necessary.
@@ -106,9 +106,9 @@ namespace Valletra.WPF.Windows
             if (d is Window && e.OldValue != e.NewValue)
             {
                 WindowBase window = d as WindowBase;
-                WindowInteropHelper pop = new WindowInteropHelper(window);
+                WindowInteropHelper interopHelper = new WindowInteropHelper(window);
                 // Updates the window's region if necessary.
-                if (pop.Handle != IntPtr.Zero)
+                if (interopHelper.Handle != IntPtr.Zero)
                     window.UpdateRegion();
             }
         }
@@ -127,9 +127,9 @@ namespace Valletra.WPF.Windows
             if (d is Window && e.OldValue != e.NewValue)
             {
                 WindowBase window = d as WindowBase;
-                WindowInteropHelper pop = new WindowInteropHelper(window);
+                WindowInteropHelper interopHelper = new WindowInteropHelper(window);
                 // Updates the window's region if necessary.
-                if (pop.Handle != IntPtr.Zero)
+                if (interopHelper.Handle != IntPtr.Zero)
                     window.UpdateRegion();
             }
         }
@@ -145,9 +145,9 @@ namespace Valletra.WPF.Windows
             if (RoundedCornerRadius.Height != 0 || RoundedCornerRadius.Width != 0)
             {
                 // Obtains the window's handle.
-                WindowInteropHelper pop = new WindowInteropHelper(this);
+                WindowInteropHelper interopHelper = new WindowInteropHelper(this);
                 // Retrieves the matrix used to convert coordinates from device space to logical coordinates.
-                HwndSource source = HwndSource.FromHwnd(pop.Handle);
+                HwndSource source = HwndSource.FromHwnd(interopHelper.Handle);
                 // At 144 DPI this matrix scales by 1.5. A 400 × 300 window then becomes 600 × 450
                 // device pixels, and a 10 × 10 radius becomes 15 × 15.
                 Matrix matrix = source.CompositionTarget.TransformToDevice;
@@ -160,7 +160,7 @@ namespace Valletra.WPF.Windows
                 IntPtr region = Win32.CreateRoundRectRgn(0, 0, (int)size.X + 1, (int)size.Y + 1, (int)corner.X, (int)corner.Y);
                 // The region is built one pixel larger than the window in each direction (601 ×
                 // 451 in the example above). Passing true redraws the window with its new shape.
-                Win32.SetWindowRgn(pop.Handle, region, true);
+                Win32.SetWindowRgn(interopHelper.Handle, region, true);
             }
             // Otherwise, use any attached visual to create a region for this window.
             else if (RegionElement != null)
@@ -215,7 +215,7 @@ namespace Valletra.WPF.Windows
                 // value (HTTRANSPARENT, HTBOTTOMLEFT, etc.) as an attached property
                 // on some element in our visual. we'll get the element and return
                 // its hit test value
-                ret = (uint)(HitTestValue)WindowHitTest.GetHitTestValue(result.VisualHit);
+                ret = (uint)WindowHitTest.GetHitTestValue(result.VisualHit);
             }
 
             // otherwise, allow the user to dictate the hit test
@@ -321,7 +321,7 @@ namespace Valletra.WPF.Windows
             bmp.Render(regionVisual);
 
             // Obtains the window's handle.
-            WindowInteropHelper pop = new WindowInteropHelper(this);
+            WindowInteropHelper interopHelper = new WindowInteropHelper(this);
 
             // Creates a buffer to hold the pixels in the rendered bitmap.
             // Each pixel consists of 4 one-byte color components (alpha, red, green, and blue)
@@ -385,7 +385,7 @@ namespace Valletra.WPF.Windows
             // and attaches it to this window.
             IntPtr hRegion = rgn.GetHrgn(_Graphics);
 
-            Win32.SetWindowRgn(pop.Handle, hRegion, true);
+            Win32.SetWindowRgn(interopHelper.Handle, hRegion, true);
 
             // The system owns the attached HRGN; only the managed Region is released here.
             rgn.Dispose();

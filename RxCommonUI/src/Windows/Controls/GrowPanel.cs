@@ -150,7 +150,7 @@ namespace Valletra.WPF.Windows.Controls
                 // With unlimited width, three children whose widest is 50 at Magnification 2 give
                 // maxChildWidth 100, so the width is 100 * 2 * 3 = 600. If the height is also
                 // unlimited, the Min yields maxHeight.
-                desiredSize.Width = maxChildWidth * ((double)this.Magnification) * ((double)this.Children.Count);
+                desiredSize.Width = maxChildWidth * this.Magnification * ((double)this.Children.Count);
                 desiredSize.Height = Math.Min(maxHeight, availableSize.Height);
             }
             else
@@ -192,8 +192,8 @@ namespace Valletra.WPF.Windows.Controls
                 UIElement child = this.Children[childCounter];
 
                 // What are the average scale values
-                Double horzScale = (frameWidth / ((double)this.Magnification)) / child.DesiredSize.Width;
-                Double vertScale = (finalSize.Height / ((double)this.Magnification)) / child.DesiredSize.Height;
+                Double horzScale = (frameWidth / this.Magnification) / child.DesiredSize.Width;
+                Double vertScale = (finalSize.Height / this.Magnification) / child.DesiredSize.Height;
                 Double totalScale = Math.Min(horzScale, vertScale);
                 // After Clear, inserting at childCounter keeps each list index equal to the
                 // child's index in Children, which MagnifyChild relies on.
@@ -233,11 +233,11 @@ namespace Valletra.WPF.Windows.Controls
 
                         scale.BeginAnimation(ScaleTransform.ScaleXProperty,
                   new DoubleAnimation(
-                                (double)totalScale, TimeSpan.FromMilliseconds(this.ArrangeAnimationMilliseconds)));
+                                totalScale, TimeSpan.FromMilliseconds(this.ArrangeAnimationMilliseconds)));
 
                         scale.BeginAnimation(ScaleTransform.ScaleYProperty,
                   new DoubleAnimation(
-                                (double)totalScale, TimeSpan.FromMilliseconds(this.ArrangeAnimationMilliseconds)));
+                                totalScale, TimeSpan.FromMilliseconds(this.ArrangeAnimationMilliseconds)));
                     }
                     else
                     {

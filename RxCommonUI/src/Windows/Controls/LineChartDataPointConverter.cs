@@ -19,14 +19,14 @@ namespace Valletra.WPF.Windows.Controls
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            ObservableCollection<Point> myVal = value as ObservableCollection<Point>;
+            ObservableCollection<Point> points = value as ObservableCollection<Point>;
             PointCollection returnPoints = null;
-            if (myVal != null)
+            if (points != null)
             {
-                returnPoints = new PointCollection(myVal);
-                if (myVal.Count > 0)
+                returnPoints = new PointCollection(points);
+                if (points.Count > 0)
                 {
-                    returnPoints.Add(new Point(myVal[myVal.Count - 1].X, 0));
+                    returnPoints.Add(new Point(points[points.Count - 1].X, 0));
                     returnPoints.Add(new Point(0, 0));
                 }
                 returnPoints.Freeze();

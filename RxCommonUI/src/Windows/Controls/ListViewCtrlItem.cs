@@ -23,9 +23,9 @@ namespace Valletra.WPF.Windows.Controls
             // The box is twice the system drag threshold on each axis and is centered on the press
             // point. The pointer can therefore move the threshold distance each way before the
             // press counts as a drag.
-            double double2 = SystemParameters.MinimumHorizontalDragDistance * 2.0;
-            double double3 = SystemParameters.MinimumVerticalDragDistance * 2.0;
-            Size size = new Size(double2, double3);
+            double dragWidth = SystemParameters.MinimumHorizontalDragDistance * 2.0;
+            double dragHeight = SystemParameters.MinimumVerticalDragDistance * 2.0;
+            Size size = new Size(dragWidth, dragHeight);
 
             this._DragBox = new Rect(size);
         }

@@ -81,13 +81,13 @@ namespace Valletra.WPF.Windows.Controls
         {
             // ExtraData is the target WizardItem. It is null for navigations not started through
             // Navigate.
-            WizardItem NavigationItemOLD = e.ExtraData as WizardItem;
+            WizardItem NavigationItem = e.ExtraData as WizardItem;
             if (Navigating != null)
             {
-                WizardFrameNavigatingEventArgs EventArgs = new WizardFrameNavigatingEventArgs(NavigationItemOLD);
-                Navigating(this, EventArgs);
+                WizardFrameNavigatingEventArgs NavigatingArgs = new WizardFrameNavigatingEventArgs(NavigationItem);
+                Navigating(this, NavigatingArgs);
                 // Cancel is only written when there is a subscriber.
-                e.Cancel = EventArgs.Cancel;
+                e.Cancel = NavigatingArgs.Cancel;
             }
 
         }

@@ -650,8 +650,8 @@ public static readonly DependencyProperty SweepDirectionProperty = DependencyPro
         double   routHeight;
         double   angleInRadians;
 
-        routWidth  = ((double) (ellipseRect.Width))  / 2.0;
-        routHeight = ((double) (ellipseRect.Height)) / 2.0;
+        routWidth  = ellipseRect.Width  / 2.0;
+        routHeight = ellipseRect.Height / 2.0;
 
         angleInRadians = (angle * Math.PI) / 180.0;
 

@@ -12,34 +12,34 @@ namespace Valletra.WPF.Windows.Controls.Date
     {
         internal static bool IsDescendant(Visual reference, Visual node)
         {
-            bool flag = false;
-            Visual reference2 = node;
-            while (reference2 != null)
+            bool found = false;
+            Visual current = node;
+            while (current != null)
             {
                 // A node equal to reference counts as a match, so IsDescendant(x, x) returns true.
-                if (reference2 == reference)
+                if (current == reference)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
                 // The logical parent is preferred when present; VisualTreeHelper supplies the
                 // parent only for elements that have no logical parent.
-                FrameworkElement e = reference2 as FrameworkElement;
-                Visual v = null;
+                FrameworkElement e = current as FrameworkElement;
+                Visual parent = null;
                 if (e != null)
                 {
-                    v = (e.Parent as Visual);
+                    parent = (e.Parent as Visual);
                 }
-                if (v != null)
+                if (parent != null)
                 {
-                    reference2 = v;
+                    current = parent;
                 }
                 else
                 {
-                    reference2 = (VisualTreeHelper.GetParent(reference2) as Visual);
+                    current = (VisualTreeHelper.GetParent(current) as Visual);
                 }
             }
-            return flag;
+            return found;
         }
     }
 }
