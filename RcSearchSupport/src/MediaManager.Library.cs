@@ -28,9 +28,9 @@ namespace Valletra.RCPlugin.RcSearchSupport
                 _Lib.OnItemDestroyed += ICPSAlbumCoreEvents_OnItemDestroyed;
                 _Lib.OnItemChanged += ICPSAlbumCoreEvents_OnItemChanged;
 
-                object obj = null;
-                _Lib.CreateAlbumCorePlugin("Category:4", out obj);
-                _AlbumCorePlugin = obj as ICPSAudioAlbumCorePlugin;
+                object plugin = null;
+                _Lib.CreateAlbumCorePlugin("Category:4", out plugin);
+                _AlbumCorePlugin = plugin as ICPSAudioAlbumCorePlugin;
             }
             catch (Exception e)
             {

@@ -334,10 +334,10 @@ namespace Valletra.RCPlugin.RcSearchSupport
             using (Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valletra\EMC12\OEM\Common SDK"))
             if (regkey != null)
             {
-                object obj = regkey.GetValue(@"ModalOnTrayOnly");
-                if (obj != null && obj is Int32)
+                object regValue = regkey.GetValue(@"ModalOnTrayOnly");
+                if (regValue != null && regValue is Int32)
                 {
-                    modalOnly = ((Int32)obj == 1) ? true : false;
+                    modalOnly = ((Int32)regValue == 1) ? true : false;
                 }
             }
 
@@ -555,13 +555,13 @@ namespace Valletra.RCPlugin.RcSearchSupport
             object dateCreateds = null;
             object dateModifieds = null;
             object fileExts = null;
-            string type2s = "22";
+            string otherTypes = "22";
             try
             {
                 MIDERIXAlbum album = _Lib.GetAlbum(ALL_FILES_ID) as MIDERIXAlbum;
                 // Any exception here leaves ids null, so the Other block below is skipped and only
                 // the audio results are published.
-                album.GetAlbumItems2(type2s, 2,
+                album.GetAlbumItems2(otherTypes, 2,
                                    0,
                                    out ids, out monikers, out types2, out fileExts, out albums, out albumArtists, out artists, out dateCreateds,
                                    out dateModifieds, out names, out genres, out durations, out yearOfReleases, out trackNos);
