@@ -209,8 +209,8 @@ namespace Valletra.RCPlugin.RcSearchSupport
                                         // so 'Song.mp3' with '.mp3' gives 'Song'.
                                         name = name.Substring(0, name.Length - ext.Length);
                                     }
-                                    string artists = this._SetArtistName(reader);
-                                    string album = this._SetAlbumName(reader);
+                                    string artists = this._GetArtistName(reader);
+                                    string album = this._GetAlbumName(reader);
                                     // A row whose duration can't be parsed as a base-10 integer
                                     // throws here and is dropped alone, without stopping the scan.
                                     try
@@ -256,7 +256,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
         /// Album title from column 10, or the localized unknown-album string when that column is
         /// null or empty.
         /// </summary>
-        private string _SetAlbumName(OleDbDataReader reader)
+        private string _GetAlbumName(OleDbDataReader reader)
         {
             if (!string.IsNullOrEmpty(string.Format("{0}", reader.GetValue(10))))
             {
@@ -270,7 +270,7 @@ namespace Valletra.RCPlugin.RcSearchSupport
         /// conductor, then falls back to the unknown-artist string. Later columns are read only
         /// when the earlier ones are empty.
         /// </summary>
-        private string _SetArtistName(OleDbDataReader reader)
+        private string _GetArtistName(OleDbDataReader reader)
         {
             string artist = "";
             try
