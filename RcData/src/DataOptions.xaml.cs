@@ -191,7 +191,7 @@ namespace RcData
             PluginMgr.Current.RestoreDefaultSettings(RcData.Properties.Settings.Default);
             this._BurnAdvancedOptions.OnRestoreDefaults();
             // verify discs default is special
-            //ri 73560 reissue ri 71218 and not using restore default so we need to recheck. 
+            // Not using restore default for it, so we need to recheck.
             if (MyPlugin.EnableSafestVefiry)
             {
                 Binding binding = new Binding("VerifyDiscs");

@@ -1242,8 +1242,8 @@ namespace RcData
 				var name = info.DisplayName;
 				info.UseDefaultName();
 
-				var msgBoxResult = DataResources.StrNeedFileNameFormat(info.DisplayName);
-				PluginMgr.Current.ShowMessageBox(this, msgBoxResult, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				var msg = DataResources.StrNeedFileNameFormat(info.DisplayName);
+				PluginMgr.Current.ShowMessageBox(this, msg, MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				return;
 			}
 
@@ -1277,8 +1277,8 @@ namespace RcData
 
 				var orgName = info.DisplayName;
 				info.UseDefaultName();
-				var msgBoxResult = DataResources.StrCannotRenameFormat(info.DisplayName, orgName);
-				PluginMgr.Current.ShowMessageBox(this, msgBoxResult, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				var msg = DataResources.StrCannotRenameFormat(info.DisplayName, orgName);
+				PluginMgr.Current.ShowMessageBox(this, msg, MessageBoxButton.OK, MessageBoxImage.Exclamation);
 			}
 		}
 
@@ -3368,8 +3368,8 @@ namespace RcData
 					ret = false;
 					_LargeFilesInError.Clear();
 					_FilesInError.Clear();
-					var strStr = FxResources.RcsErrorNoFilesToBurnAfterErrorFormat(DataResources.StrDataDiscTaskTitle);
-					PluginMgr.Current.ShowMessageBox(this, strStr, MessageBoxButton.OK, MessageBoxImage.None);
+					var msg = FxResources.RcsErrorNoFilesToBurnAfterErrorFormat(DataResources.StrDataDiscTaskTitle);
+					PluginMgr.Current.ShowMessageBox(this, msg, MessageBoxButton.OK, MessageBoxImage.None);
 				}
 				else if (_TotalSpanDiscCount == 1)
 				{

@@ -3,7 +3,7 @@
  * boot image file, and the choice and the image path are saved in the user settings. The dialog
  * has two faces: the choice controls set by ShowImageSelection and the progress controls set by
  * ShowProgress. _RunningImageJob decides whether OK and Cancel mean choose and close, or confirm
- * and cancel a running read. A read reports through test_OnProgress, which updates the bar and
+ * and cancel a running read. A read reports through imageJob_OnProgress, which updates the bar and
  * passes back the flag the Cancel button sets. The caller reads Result once the window has closed.
  */
 using System;
@@ -173,9 +173,9 @@ namespace RcData
                     this.Close();
                 }
             }
-            catch (Exception xx)
+            catch (Exception ex)
             {
-                UTrace.TraceOut.Error(xx);
+                UTrace.TraceOut.Error(ex);
             }
         }
 
@@ -203,9 +203,9 @@ namespace RcData
             _CancelImageJob = false;
             ShowProgress();
 
-            RCEngineLib.FloppyImagePx test = new RCEngineLib.FloppyImagePx();
-            test.OnProgress += test_OnProgress;
-            test.OnEnd += delegate(bool success)
+            RCEngineLib.FloppyImagePx imageJob = new RCEngineLib.FloppyImagePx();
+            imageJob.OnProgress += imageJob_OnProgress;
+            imageJob.OnEnd += delegate(bool success)
             {
                 if (success)
                 {
@@ -221,7 +221,7 @@ namespace RcData
                     ShowImageSelection();
                 }
             };
-            test.Start(_FirstFloppy, imageFile);
+            imageJob.Start(_FirstFloppy, imageFile);
         }
 
         // Make a full path + name to a unique image file name.
@@ -262,7 +262,7 @@ namespace RcData
             return (false);
         }
 
-        void test_OnProgress(int currentSector, int totalSector, out bool cancel)
+        void imageJob_OnProgress(int currentSector, int totalSector, out bool cancel)
         {
             SelectCaption.Text = RcData.Properties.Resources.StrReadingDisc;
             // Multiplying before dividing keeps the integer result: 3 of 8 sectors gives 300 / 8 =
