@@ -430,7 +430,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 foreach (int speed in speeds)
                 {
                     // DVD speeds are stored as hundredths; for example, 1600 shows as "16.0x".
-                    string displaySpeed = string.Format(nfi, "{0:N}x", (float)(speed / 100.0f));
+                    string displaySpeed = string.Format(nfi, "{0:N}x", speed / 100.0f);
                     idValue = new KeyValuePair<string, int>(displaySpeed, speed);
                     int index = DVDCombobox.Items.Add(idValue);
                     if (speed == targetSpeed)
@@ -470,7 +470,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 foreach (int speed in speeds)
                 {
                     // Same hundredths scaling as DVD: 600 shows as "6.0x".
-                    string displaySpeed = string.Format(nfi, "{0:N}x", (float)(speed / 100.0f));
+                    string displaySpeed = string.Format(nfi, "{0:N}x", speed / 100.0f);
                     idValue = new KeyValuePair<string, int>(displaySpeed, speed);
                     int index = BDCombobox.Items.Add(idValue);
                     if (speed == targetSpeed)

@@ -33,11 +33,11 @@ namespace Valletra.RCPlugin.RcBurnSupport
             if (sizeInKB < 1024)
                 return PelvaNia.Properties.Resources.RcsKBFormat(sizeInKB);
             else if (sizeInKB < 1048576)
-                return PelvaNia.Properties.Resources.RcsMBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1024.0f)));
+                return PelvaNia.Properties.Resources.RcsMBFormat(String.Format(numberInfo, "{0:N}", sizeInKB / 1024.0f));
             else if (sizeInKB < 1073741824)
-                return PelvaNia.Properties.Resources.RcsGBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1048576.0f)));
+                return PelvaNia.Properties.Resources.RcsGBFormat(String.Format(numberInfo, "{0:N}", sizeInKB / 1048576.0f));
             else
-                return PelvaNia.Properties.Resources.RcsTBFormat(String.Format(numberInfo, "{0:N}", (float)(sizeInKB / 1073741824.0f)));
+                return PelvaNia.Properties.Resources.RcsTBFormat(String.Format(numberInfo, "{0:N}", sizeInKB / 1073741824.0f));
         }
 
         /// <summary>Formats disk KB requirements into the strings needed for user display.</summary>

@@ -157,9 +157,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 }
 
             }
-            catch (Exception e1)
+            catch (Exception e)
             {
-                UTrace.TraceOut.Error(e1);
+                UTrace.TraceOut.Error(e);
             }
 
             // Released on error as well as on end, because either callback is where the task

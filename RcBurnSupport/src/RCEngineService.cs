@@ -126,9 +126,9 @@ namespace Valletra.RCPlugin.RcBurnSupport
                             drive.Lock = false;
                             drive.LockTray = false;
                         }
-                        catch (Exception e1)
+                        catch (Exception e)
                         {
-                            UTrace.TraceOut.Error(e1);
+                            UTrace.TraceOut.Error(e);
                         }
                     }
 

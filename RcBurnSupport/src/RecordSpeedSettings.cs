@@ -46,11 +46,11 @@ namespace Valletra.RCPlugin.RcBurnSupport
         public void SetRecordSpeed(string id, int speed)
         {
             System.StringComparer comparer = System.StringComparer.OrdinalIgnoreCase;
-            foreach (DriveSpeed speed1 in DriveSpeeds)
+            foreach (DriveSpeed driveSpeed in DriveSpeeds)
             {
-                if (comparer.Compare(speed1.ID, id) == 0)
+                if (comparer.Compare(driveSpeed.ID, id) == 0)
                 {
-                    speed1.Speed = speed;
+                    driveSpeed.Speed = speed;
                     return;
                 }
             }
