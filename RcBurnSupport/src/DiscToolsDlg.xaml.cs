@@ -88,10 +88,10 @@ namespace Valletra.RCPlugin.RcBurnSupport
 
             // Set the window style (GWL_STYLE) to WS_CAPTION
             var wih = new System.Windows.Interop.WindowInteropHelper(this);
-            // -16 is the GWL_STYLE index; the whole style is replaced with the caption bit only,
-            // so the window has a title bar but no system menu or sizing border.
+            // The whole style is replaced with the caption bit only, so the window has a title
+            // bar but no system menu or sizing border.
             Valletra.WPF.Windows.Interop.Win32.SetWindowLong(
-                wih.Handle, -16,
+                wih.Handle, Valletra.WPF.Windows.Interop.Win32.GWL_STYLE,
                 0x00C00000);
         }
 
