@@ -136,7 +136,7 @@ namespace Valletra.RCPlugin.RcBurnSupport
             // Iterates the view, not the collection, so drives hidden by the active filter do not
             // count as real drives.
             bool bRealDrives = false;
-            bool bHasMarker = false;
+            DriveItem marker = null;
             foreach (DriveItem item in _View)
             {
                 if (item.EngineIndex >= 0)
@@ -145,11 +145,16 @@ namespace Valletra.RCPlugin.RcBurnSupport
                 }
                 if (item.IsNoDriveMarker)
                 {
-                    bHasMarker = true;
+                    marker = item;
                 }
             }
-            // The marker is added only once; a second call while it is present adds nothing.
-            if (!bRealDrives && !bHasMarker)
+            // The marker is added only once, and removed again once a filter change shows real
+            // drives.
+            if (bRealDrives && marker != null)
+            {
+                this.Remove(marker);
+            }
+            else if (!bRealDrives && marker == null)
             {
                 DriveItem item = new DriveItem();
                 item.Description = PelvaNia.Properties.Resources.RcsNoDrives;

@@ -2733,8 +2733,7 @@ namespace RcData
 		{
 			UTrace.TraceOut.Info("loadDiscWorker_RunWorkerCompleted - Entering Function");
 
-			// e.Result stays null if LoadDisc threw, and unboxing null into ProjectResultType will
-			// then throw here.
+			// If LoadDisc threw, the worker gives eProjErrAborted, so the load is undone below.
 			var res = (ProjectResultType) e.Result;
 			if (res != ProjectResultType.eProjOK)
 			{
@@ -2775,6 +2774,8 @@ namespace RcData
 				{
 					UTrace.TraceOut.Error(ex.InnerException);
 				}
+
+				e.Result = ProjectResultType.eProjErrAborted;
 			}
 
 			UTrace.TraceOut.Info("loadDiscWorker_DoWork - Leaving Function");
